@@ -1,0 +1,1406 @@
+using TP = TPNetwork.TPEventLog;
+
+namespace ElsaNia.Stavekontroll.Sammensetninger {
+	/// <summary> 
+	/// Betjener Stavekontroll ved å definere språkspesifikke faste sammensetninger, sjekke data mot en regelkart
+	/// og fastsette dets tilhørende fugetegn vha. faste regler.
+	/// </summary>
+	/// <remarks> 
+	/// Denne versjonen fungerer kun for Norsk-bokmål! 
+	/// </remarks>
+	/// <seealso cref="Sammensetningsmanager" />
+	/// <seealso cref="Stavekontroll" />
+	/// <seealso cref="Fugetegnsmanager" />
+	/// <seealso cref="NorskFugetegnsmanager" />
+	/// <seealso cref="HovedordListe" />
+	/// <since> 
+	/// 	1.5
+	/// </since> 
+	public class NorskFugetegnsmanager : Fugetegnsmanager {
+		/// <summary> Legger til alle nødvendige oppføringer til 'regelkart' for Norsk.</summary>
+		protected override void initierRegelkart() {
+	    
+			// Fugetegn.E sammensetninger
+			regelkartet.Add("and",Fugetegnsmanager.Fugetegn.E);
+			// Keys are lower case, and some contain "æ", "ø" and "å". Every key must be unique
+			// across all groups in this method, because each stem maps to exactly one joining
+			// letter.
+			regelkartet.Add("arv",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("asp",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("bakst",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("beit",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("bekk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("benk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("bisp",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("bjerk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("bjørk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("bjørn",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("blei",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("blond",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("bog",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("bort",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("breidd",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("brisk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("brud",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("brur",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("bukk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("bygd",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("byss",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("bår",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("bøk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("bønn",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("dansk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("deild",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("dokk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("dolk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("dreng",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("dukk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("dump",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("dusk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("dust",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("dyr",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("døl",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("døv",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("eik",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("eldst",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("elv",Fugetegnsmanager.Fugetegn.E);
+			// The longer word is listed next to "bisp" with the same letter, so it does not depend
+			// on how "bisp" is found inside it.
+			regelkartet.Add("erkebisp",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("ert",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("falk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("fant",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("fisk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("flask",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("flesk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("flis",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("fogd",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("fold",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("folk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("foss",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("frosk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("fugl",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("fund",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("fyll",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("fyrst",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("får",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("gauk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("geip",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("geit",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("gild",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("gjerd",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("gjest",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("gjøk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("glid",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("glugg",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("grann",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("grend",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("gris",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("grøft",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("gutt",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("gås",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("hag",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("hamn",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("hamp",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("hank",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("hatt",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("hauk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("havn",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("heim",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("hekk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("heks",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("helg",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("hest",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("hingst",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("hjelp",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("hjort",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("hoft",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("hop",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("hor",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("høns",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("jekt",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("juks",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("jul",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("kagg",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("kalv",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("kast",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("katt",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("kjel",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("kjerr",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("klaff",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("klut",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("kokk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("kork",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("krans",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("kreps",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("kvant",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("laks",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("lapp",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("lask",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("last",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("legd",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("lerk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("lind",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("lus",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("lykt",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("løkt",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("mast",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("melk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("mjølk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("munk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("mus",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("navn",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("negl",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("nøtt",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("onn",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("orm",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("osp",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("ost",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("pamp",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("penn",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("pisk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("prest",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("russ",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("rykk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("røys",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("saks",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("sau",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("saus",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("sekk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("seng",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("sild",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("sjuk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("sjusk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("skald",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("skatt",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("skavl",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("skjørt",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("skokk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("skolp",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("skolt",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("skrukk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("skurk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("slaps",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("slump",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("slått",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("smisk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("snegl",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("sneis",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("snobb",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("sogn",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("sokk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("sokn",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("spurv",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("stokk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("stork",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("stril",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("struts",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("svenn",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("svensk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("svett",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("svik",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("svin",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("syk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("synd",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("søkk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("søl",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("sønn",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("tomt",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("torn",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("torsk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("tosk",Fugetegnsmanager.Fugetegn.E);
+			// A loanword is listed with the native stems, so this rule set is not limited to
+			// Norwegian roots.
+			regelkartet.Add("touch",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("trapp",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("trast",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("trikk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("trost",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("trygd",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("tuft",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("tut",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("tvist",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("tyngd",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("tyr",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("tyv",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("tørst",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("tøs",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("ufør",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("ulk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("ulv",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("valp",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("vals",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("vamp",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("varg",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("venn",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("veps",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("vers",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("vift",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("vits",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("voks",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("volt",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("vott",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("våd",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("våg",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("yngst",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("ypperst",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("ætt",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("øks",Fugetegnsmanager.Fugetegn.E);
+			// This is the last E entry in the main block. More E stems follow further down
+			// ("flyktning", "frakk", "invalid", "japp", "størst", "minst"), so search the whole
+			// method before adding one.
+			regelkartet.Add("ørn",Fugetegnsmanager.Fugetegn.E);
+	    
+			// Fugetegn.S sammensetninger
+			regelkartet.Add("adam",Fugetegnsmanager.Fugetegn.S);
+			// S keys include whole compound words ("bjørneskinn", "fødselsdag", "forholdstal"),
+			// not just single stems. A full word gets its own letter even when its last part has a
+			// different rule elsewhere in this map.
+			regelkartet.Add("adel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("adgang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("admiral",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("advent",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("aktivitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("alboge",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("alder",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("allmakt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("aluminium",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("alvor",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("amt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("anbud",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("andakt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("andel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("anførsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("angrep",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("anlegg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("anløp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("annuitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ansikt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("anslag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("anstøt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ansvar",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("antikvitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("arbeid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("armband",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("armbånd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("armod",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("art",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("artium",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("atferd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("autoritet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avbrott",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avbrudd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avdrag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avdrift",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avdrått",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avfall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avgang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avgift",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avgrunn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avgud",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avhold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avkom",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avl",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avlat",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avlyd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avløp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avmakt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avsavn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avskjed",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avsnitt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avstand",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avtrekk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bakdør",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bakgrunn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bakhjul",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bakhold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bakhånd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bantamvekt",Fugetegnsmanager.Fugetegn.S);
+			// The first part "barn" is listed with ES, yet these whole words starting with "barne"
+			// are listed with S.
+			regelkartet.Add("barnefar",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("barnebarn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("barnevern",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bataljon",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("baug",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bavian",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bedrift",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("befal",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("begrep",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("behov",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bergverk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("besøk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bidevind",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bidrag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bifall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bilag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bistand",Fugetegnsmanager.Fugetegn.S);
+			// "bjørn" is listed with E and "skinn" with NULL_S, but this whole word is given S.
+			regelkartet.Add("bjørneskinn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("blindtarm",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bokmål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bomull",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bondegard",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bondegård",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("borgerdåd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("borgerkrig",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("borgerrett",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bosted",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bot",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("brannmann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("brennevin",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("brensel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("brott",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("brudgom",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bruk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bryllup",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bunad",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bydel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bygdemål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("byrett",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("byråd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("byråsjef",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("båtsmann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dagbok",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dagbrott",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dagbrudd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dagheim",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("daghjem",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dampskip",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dannebrog",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("delstat",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("deltid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("distrikt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("doktorgrad",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dom",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dommedag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("domstol",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("drap",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("drift",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("drivgarn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dryppstein",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dugnad",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dyd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dyrehår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dyrtid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dåd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dåp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("døgndrift",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ecru",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ederdun",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("effektivitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("eksamen",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("eld",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("elektrisitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("elfenbein",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("elfenben",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("elskov",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("embetsmann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("endetarm",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("endetid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("engang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("enkemann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ental",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("entall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("erverv",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("etat",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ettermiddag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("etterskott",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("etterskudd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("etterspørsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fakultet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("far",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fart",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("farvann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("farvatn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fastelavn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fattigmann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("feavl",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fedreland",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("femtiår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fengsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ferd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ferdsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ferskvann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fertilitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fettlær",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("filigran",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fiskebein",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fiskeben",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fistel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fjernsyn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fjærvekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fjørvekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("flertal",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("flertall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("flettverk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fløyel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("folkeliv",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("folkemål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fond",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forbruk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forbud",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forbund",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("foredrag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("foretak",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forfall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forgrunn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forhand",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forhjul",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forhold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forholdstal",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forholdstall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forhånd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forhør",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forkjøp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forlag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forlik",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forma",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("formalitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("formann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("formiddag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("formål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fornuft",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forråd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forskjell",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forskott",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forskudd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forstad",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forstand",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forsvar",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forsøk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fortau",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fortid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fortrinn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fostervann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fradrag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("frafall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("framdrift",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("framgang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("framhald",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("framskritt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("framtid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fravær",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fred",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fremdrift",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fremgang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fremskritt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fremtid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("frigang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("frihandel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("frihjul",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("friland",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("friluft",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fritid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("froskemann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("furunål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fylke",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fyraben",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fyrabend",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("føderåd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fødsel",Fugetegnsmanager.Fugetegn.S);
+			// This key already contains an "s" joint inside it and still maps to S for its own
+			// end.
+			regelkartet.Add("fødselsdag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("førsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("førstedag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("førstehjelp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("førsteprioritet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gallion",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gard",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("garnison",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("geburtsdag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gjeld",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gjenkjøp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gjennomfart",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gjennomgang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gjennomslag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gjennomsnitt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gjensyn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("glede",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("glemsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("glømsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("godvær",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("grad",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("graf",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gravenstein",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gravensten",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("graviditet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("grunnfag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("grunnlag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("grunnlov",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gråstein",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gråvær",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("går",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gård",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hagebruk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("halvår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("handel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("handverk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("handverker",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hankjønn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hannkjønn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("harem",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("harlekin",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hastverk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("heder",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("heiltid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("heimel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("heimfall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("helbred",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("helgedag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("helligdag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("heltid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("helvete",Fugetegnsmanager.Fugetegn.S);
+			// Both "helvete" and "helvetes" are keys, so the form with a trailing "s" is matched
+			// as its own entry.
+			regelkartet.Add("helvetes",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("henhold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hensikt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hensyn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hermelin",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("herred",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("herregard",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("herregård",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hevd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("himmelfart",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hjemmel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hjemstavn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hjørnestein",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hofteledd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hokjønn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hospital",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hotellfag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hovedfag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hundreår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hunger",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hunkjønn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hunnkjønn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hurtigtog",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("husbond",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("husflid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("husmann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hverdag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hvermann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hvetebrød",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hån",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("håndverk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("håndverker",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hårrør",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("høgfjell",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("høgsterett",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("høgtid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("høgtrykk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("høgvann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hørsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("høyesterett",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("høyfjell",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("høytid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("høytrykk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("høyvann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("identitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("idrett",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ikkevold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("imperativ",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("infinitiv",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innbrott",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innbrudd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innfall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innfart",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innførsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("inngang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innhold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innkjøp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innland",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innlegg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innlån",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innpå",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innsikt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innskott",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innskudd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innsyn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innta",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("inntak",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("inntekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("inntrykk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("innvoll",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("interim",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("internat",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("intetkjønn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("invaliditet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ishav",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("jordbruk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("jordmor",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("jubileum",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("julebord",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kabinett",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kahytt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kaldnål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kaldtvann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kamelhår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kamgarn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kaptein",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("karneval",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kirkegard",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kirkegård",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kirkestat",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kjerkegård",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kjæremål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kjød",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kjølerom",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kjønn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("knapphol",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("knapphull",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("knebel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("konformitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kontorsjef",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("korp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kosthold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kostnad",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kretsløp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("krig",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kropp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kunstløp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kvalitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kvantum",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kvartal",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kveld",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kvi",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kvinnesak",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kyndel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lagmann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lagnad",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("landbruk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("landeveg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("landevei",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("landgang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("landnåm",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("landsdel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("landslag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("langrenn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("laug",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lavland",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lavtrykk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("leddband",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("leddbånd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("legmann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lekmann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("len",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lengdeløp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lengsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lensmann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lerret",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lettvekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("levekostnad",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("levnet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lied",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("likevekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("likviditet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("link",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("linoleum",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("livsstil",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("livssyn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("loft",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lufttrykk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("luftveg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lågland",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lågtrykk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lårbein",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lårben",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("løp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("løsen",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("løvetann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("løytnant",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("magistergrad",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("majestet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("maksimum",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mammon",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mandag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("manntal",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("manntall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("marked",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("marknad",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("medlem",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mellomakt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mellomlegg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mellomvekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("menneskerett",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mentalitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("merg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("merinntekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("merskum",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("middag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("midnatt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mikkel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mildvær",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mindretal",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mindretall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mindreverd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("minimum",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("minoritet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mishag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mistillit",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mjøldrøye",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mor",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("morsmål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("motstand",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mottak",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("måned",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("måneskinn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("måtehold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nam",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nattbord",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nattverd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nedfall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nedgang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nedi",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nedslag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nei",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("never",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nip",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nittiår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("noen",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nok",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("non",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nordi",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nordpol",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nybrott",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nyord",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nyttår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nyår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nåtid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nødtørft",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nøytralitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nøytrum",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("odel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("offiser",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("oldsak",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ombud",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("omfang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("omgang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("omløp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("omn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("omslag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("omsorg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ond",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("onsdag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("opinion",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("opium",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("oppdrag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("oppgang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("oppgjør",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("opphav",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("opphold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("opphør",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("opplag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("oppløp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("opportunitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("opprør",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("oppslag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("oppsyn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("opptak",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("opptrinn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ordbok",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("orden",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("orlog",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("overbud",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("overfall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("overflod",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("overgang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("overgrep",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("overrett",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("overskott",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("overskudd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("overtid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("overtrekk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ovn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("part",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("petroleum",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("pietet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("pilegrim",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("plenum",Fugetegnsmanager.Fugetegn.S);
+			// This key contains a "$" character, unlike every other key here. It matches only text
+			// that contains that character too.
+			regelkartet.Add("pliss$",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("poplin",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("popularitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("porselen",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("predikat",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("preteritum",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("prioritet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("prøverør",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("pubertet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("publikum",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("puntlær",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("pågang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("påheng",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("raudvin",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("redsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("religion",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("rem",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("reservedel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("rett",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ribbein",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ribben",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("rikmann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("risengryn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("råband",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("rødvin",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sabbat",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sak",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("salg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("samarbeid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("samband",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("samferdsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("samfunn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("samliv",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sammenskott",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sammenskudd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("samsvar",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("samtid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("samvett",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("samvær",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sanitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("seier",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sekretariat",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sekstiår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("selskinn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("selvvalg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("senkekjøl",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sennep",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sensitivitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sentrum",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sinn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sirup",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sjef",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sjøfart",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sjøkrig",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sjølvalg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sjømann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sjøveg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sjøvei",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skarlagen",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skaugang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skauoppsyn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skip",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skipsfart",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skjelm",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skjemt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skjen",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skjønn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skog",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skoggang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skogoppsyn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skoklefall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skorstein",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skrivebord",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("skånsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("slagsmål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("slekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("slott",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("smak",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("smelteomn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("smelteovn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("smijern",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("snarkjøp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("solidaritet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("solskinn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sosialhjelp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sosietet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("spanskrør",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("spellemann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("spillemann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sport",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sporvogn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("språkbruk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("spørsmål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("stakkar",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("stand",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("stat",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("statsråd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("stavn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sted",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("stedsnavn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("stemor",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("stereo",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sterkstrøm",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("stift",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("strid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("støp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("subjekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("supertungvekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("svakstrøm",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("svigermor",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("syn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("syttiår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("søk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("søknad",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("søndag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tal",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("talemål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tannhjul",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tidevann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tilbakeslag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tilbud",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tilfart",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tilflukt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tilførsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tilhold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tillegg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tillit",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tilstand",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tilsyn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tiltak",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("titall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tiår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tjueår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tobakk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("totalavhold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("totall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tredjeprioritet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("trettiår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tro",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tropenatt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tru",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("trykkfall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("trykkfeil",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("trykkluft",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("trykkvann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tungvekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tusenår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tvang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tømmermann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("udåd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ugagn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ukeblad",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ulykke",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("undergrunn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("underhold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("underlag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("underliv",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("underoffiser",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("underskott",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("underskrift",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("underskudd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("understell",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("undertøy",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ungkar",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("uniform",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("union",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("universitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("unntak",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("urinveg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("urinvei",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("uskyld",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utdrag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utfall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utfart",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utferd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utflukt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utførsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utgang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utgift",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utheng",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utkik",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utkikk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utklipp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utklypp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utlegg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utlyd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utlån",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utløp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utmark",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utrop",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utru",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utsagn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utsalg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utsikt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utskott",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utskudd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utslag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utslepp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utslipp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utstyr",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utsyn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("uttrekk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("uttrykk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utvalg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("uvær",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vadmel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vadmål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vandel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("varetekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("varmluft",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("varmtvann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("varsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vassdrag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vederlag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vedlikehold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vedtak",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vedtekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vekeblad",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("velferd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("velmakt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("velstand",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vemod",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("verden",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("verft",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vergemål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("verjemål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("verken",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("verneplikt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vert",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vesen",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vev",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vigsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vilkår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("villmann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vindfall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vindu",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vintersport",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("viskositet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("voldgift",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("voldtekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("våtmark",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("yrke",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("åremål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("årsak",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("åsete",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("åsted",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("åttiår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ære",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ærend",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ærfugl",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ødemark",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("øren",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("øydemark",Fugetegnsmanager.Fugetegn.S);
+			// This is the last S entry in the main alphabetical block. Many more S entries follow
+			// after the NULL_S group, so check there before adding a duplicate.
+			regelkartet.Add("øyeblikk",Fugetegnsmanager.Fugetegn.S);
+			
+			// Fugetegn.ES sammensetninger
+			regelkartet.Add("barn",Fugetegnsmanager.Fugetegn.ES);
+			// Only a few stems take ES. "lån" and "stein" join this group further down.
+			regelkartet.Add("gud",Fugetegnsmanager.Fugetegn.ES);
+			regelkartet.Add("kong",Fugetegnsmanager.Fugetegn.ES);
+			regelkartet.Add("mann",Fugetegnsmanager.Fugetegn.ES);
+			regelkartet.Add("nål",Fugetegnsmanager.Fugetegn.ES);
+			regelkartet.Add("sjel",Fugetegnsmanager.Fugetegn.ES);
+			regelkartet.Add("tropp",Fugetegnsmanager.Fugetegn.ES);
+			regelkartet.Add("ånd",Fugetegnsmanager.Fugetegn.ES);
+			regelkartet.Add("hund",Fugetegnsmanager.Fugetegn.ES);
+			
+			// Fugetegn.NULL_S sammensetninger
+			regelkartet.Add("tegn",Fugetegnsmanager.Fugetegn.NULL_S);
+			// "hjul" takes no joining letter, while "firehjul", "forhjul", "bakhjul" and
+			// "tannhjul" are separate keys with S.
+			regelkartet.Add("hjul",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("land",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("døgn",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("dør",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("punkt",Fugetegnsmanager.Fugetegn.NULL_S);
+			// "år" takes no joining letter, but many whole words ending in it are S keys
+			// ("halvår", "nyår", "tiår", "fjorår").
+			regelkartet.Add("år",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("kull",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("hår",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("ild",Fugetegnsmanager.Fugetegn.NULL_S);
+			// "gang" takes no joining letter, while many words ending in it ("avgang", "inngang",
+			// "overgang") are separate S keys.
+			regelkartet.Add("gang",Fugetegnsmanager.Fugetegn.NULL_S);
+			
+			// Place and country names are keys too, in lower case like all others. A capitalized
+			// name matches only if the lookup lower-cases its input.
+			regelkartet.Add("bergen",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("trondheim",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("england",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tyskland",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("danmark",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("norge",Fugetegnsmanager.Fugetegn.S);
+			
+			// These whole words end in stems that are listed with other letters or none ("hjul"
+			// NULL_S, "mark" in "utmark" S). Here they are given S outright.
+			regelkartet.Add("firehjul",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("villmark",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("brakkvann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("saltvann",Fugetegnsmanager.Fugetegn.S);
+			
+			// This batch is outside alphabetical order. Keep keys unique by searching the whole
+			// method, not only the nearby letters.
+			regelkartet.Add("blodtrykk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bursdag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avvik",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("habilitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("stebarn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("spedbarn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tilbakefall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("selvmord",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("regelverk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("minstemål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("realitet",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("åndedrett",Fugetegnsmanager.Fugetegn.S);
+			// This key contains a hyphen, so it matches only the hyphenated spelling.
+			regelkartet.Add("u-land",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tap",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("talespråk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("revisjon",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("nettverk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("levekår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forslag",Fugetegnsmanager.Fugetegn.S);
+			
+			// This is an E stem that sits outside the E block.
+			regelkartet.Add("flyktning",Fugetegnsmanager.Fugetegn.E);
+			
+			// A second NULL_S group. Together with the first, these stems take no joining letter.
+			regelkartet.Add("dag",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("dekk",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("bygg",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("død",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("egg",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("bark",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("trykk",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("natt",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("plog",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("region",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("rock",Fugetegnsmanager.Fugetegn.NULL_S);
+			// This entry is S even though it sits among the NULL_S entries.
+			regelkartet.Add("lønn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fjell",Fugetegnsmanager.Fugetegn.NULL_S);
+			// Both spellings "hand" and "hånd" take no joining letter, while "forhand", "forhånd"
+			// and "bakhånd" are separate S keys.
+			regelkartet.Add("hand",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("hånd",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("kontrakt",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("objekt",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("kjøp",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("poeng",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("rør",Fugetegnsmanager.Fugetegn.NULL_S);
+			// "del" takes no joining letter, while "bydel", "landsdel" and "reservedel" are S
+			// keys.
+			regelkartet.Add("del",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("gir",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("høvding",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("råd",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("verk",Fugetegnsmanager.Fugetegn.NULL_S);
+			regelkartet.Add("fag",Fugetegnsmanager.Fugetegn.NULL_S);
+			// "meter" takes no joining letter, while counted lengths such as "femmeter",
+			// "kilometer" and "desimeter" are listed below with S.
+			regelkartet.Add("meter",Fugetegnsmanager.Fugetegn.NULL_S);
+			// "skinn" takes no joining letter, while "bjørneskinn", "selskinn", "måneskinn" and
+			// "solskinn" are S keys.
+			regelkartet.Add("skinn",Fugetegnsmanager.Fugetegn.NULL_S);
+			
+			// ES also covers these two stems. "stein" is also listed in endingsliste.
+			regelkartet.Add("lån",Fugetegnsmanager.Fugetegn.ES);
+			regelkartet.Add("stein",Fugetegnsmanager.Fugetegn.ES);
+			
+			// Superlatives such as "størst" and "minst" are E keys here, like "eldst", "yngst" and
+			// "ypperst" in the main block.
+			regelkartet.Add("frakk",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("invalid",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("japp",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("størst",Fugetegnsmanager.Fugetegn.E);
+			regelkartet.Add("minst",Fugetegnsmanager.Fugetegn.E);
+			// From here on, S entries are unsorted. Search the whole method before adding a key so
+			// it is not added twice.
+			regelkartet.Add("renhold",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("rettergang",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("riksmål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("romjul",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sidetall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sidemål",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("urfolk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sivilforsvar",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("soverom",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sporvei",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("stabbur",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("stab",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("stillehav",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("styring",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sykehjem",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("talsmann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("telemark",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tilskudd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("timeverk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("trerom",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("trivsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("tverrsnitt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("utskrift",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vedlegg",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vekttall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ventetid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("vestland",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("åpningstid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("årsoppgjør",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("reiseliv",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("reisetid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("regnvær",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("hovedstad",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("israel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kalkstein",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kalving",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("luftvei",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("mellomrom",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("murstein",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("næringsliv",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("opprykk",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("oppstart",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("oversikt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("pakt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("punktskrift",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("regiment",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forbønn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("friluftsliv",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fullmakt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gallestein",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("gjennombrudd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("finnmark",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fjorår",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("ran",Fugetegnsmanager.Fugetegn.S);
+			// Plural forms are keys with S, apart from their singular stems.
+			regelkartet.Add("dager",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("uker",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sekler",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("decennier",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("abonnement",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("adferd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("advarsel",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("atlanterhav",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("avansement",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("norskehav",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("barentshav",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("beløp",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bergart",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bestemann",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bibliotek",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("blindesak",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("departement",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("elevråd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("embet",Fugetegnsmanager.Fugetegn.S);
+			// Weekday names are S keys. "mandag", "onsdag" and "søndag" are in the main S block,
+			// so the full set is split across two places.
+			regelkartet.Add("tirsdag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("torsdag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("fredag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("lørdag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("arbeidsliv",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("arbeidstid",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("arrangement",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("arvesynd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("biinntekt",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bispedømmeråd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bokettersyn",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("borettslag",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bortfall",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("bortvisning",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("brostein",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("brosten",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("driftstilskudd",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("dyrevern",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("forskrift",Fugetegnsmanager.Fugetegn.S);
+			// These whole words end in "meter", which is listed with NULL_S, but each is given S.
+			// An unlisted length word falls back to the NULL_S rule for "meter" only if the lookup
+			// matches word endings.
+			regelkartet.Add("femmeter",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("halvmeter",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("femtikilometer",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sekstenmeter",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("timeter",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("sekstimeter",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("seksmeter",Fugetegnsmanager.Fugetegn.S);
+			regelkartet.Add("kilometer",Fugetegnsmanager.Fugetegn.S);
+			// This is the last entry in regelkartet. New entries can go anywhere in the method,
+			// since the map is filled in full before use. Each key must still appear only once.
+			regelkartet.Add("desimeter",Fugetegnsmanager.Fugetegn.S);
+		}
+	    
+		/// <summary> Legger til alle nødvendige oppføringer til 'unntaksmengde' for Norsk.</summary>
+		protected override void initierUnntaksmengde() {
+			// Each word here ends with an entry from endingsliste: most with "ing", "dobermann"
+			// with "mann", "helse" with "else" and "program" with "gram". Keep that match when
+			// adding words, because an exception whose ending is not in endingsliste has nothing
+			// to be exempt from.
+			unntaksmengde.Add("booking");
+			unntaksmengde.Add("bowling");
+			unntaksmengde.Add("camping");
+			unntaksmengde.Add("curling");
+			unntaksmengde.Add("dumping");
+			unntaksmengde.Add("holding");
+			
+			// The blank-line groups have no meaning of their own. Order in a set does not matter,
+			// but each word must appear only once.
+			unntaksmengde.Add("dronning");
+			unntaksmengde.Add("doping");
+			unntaksmengde.Add("backing");
+			unntaksmengde.Add("catering");
+			unntaksmengde.Add("clearing");
+			unntaksmengde.Add("kjerring");
+			
+			unntaksmengde.Add("faktoring");
+			unntaksmengde.Add("honning");
+			unntaksmengde.Add("kjetting");
+			unntaksmengde.Add("kuling");
+			unntaksmengde.Add("kylling");
+			
+			unntaksmengde.Add("leasing");
+			unntaksmengde.Add("lærling");
+			unntaksmengde.Add("messing");
+			
+			unntaksmengde.Add("shipping");
+			unntaksmengde.Add("shopping");
+			unntaksmengde.Add("netting");
+			
+			unntaksmengde.Add("kavring");
+			unntaksmengde.Add("tvilling");
+			unntaksmengde.Add("viking");
+			unntaksmengde.Add("tulling");
+			
+			// This entry ends with the ending "mann", not "ing".
+			unntaksmengde.Add("dobermann");
+			
+			// "helse" ends with the ending "else" and "program" with "gram". These are the only
+			// exceptions here tied to those two endings.
+			unntaksmengde.Add("helse");
+			unntaksmengde.Add("program");		    
+		}
+		
+		/// <summary> Legger til alle nødvendige oppføringer til 'endinger' for Norsk.</summary>
+		protected override void initierEndingskart() {
+			// Every entry here except "vann" takes 0 as its position, so these endings carry no
+			// named place. "vann" alone is tied to a position in the word.
+			endingsliste.Add("dom", 0); // kildom   
+			endingsliste.Add("het",0);
+			endingsliste.Add("nad",0);
+			// Almost every word in unntaksmengde ends in "ing", so the exception set is the
+			// counterpart of this entry. A new "ing" word that must not be split on this ending
+			// belongs there.
+			endingsliste.Add("ing",0); //vending
+			// "helse" in unntaksmengde ends with this ending.
+			endingsliste.Add("else",0);
+			endingsliste.Add("sjon",0);
+			// "program" in unntaksmengde ends with this ending.
+			endingsliste.Add("gram",0);
+			// "mann" is also a key in regelkartet with Fugetegn.ES, and "dobermann" in
+			// unntaksmengde ends with it. Removing this ending makes that exception entry
+			// pointless. Renaming it needs the same care.
+			endingsliste.Add("mann",0);
+			endingsliste.Add("skap",0);
+			endingsliste.Add("bruk",0);
+			endingsliste.Add("itet",0);
+			endingsliste.Add("strøm",0);
+			// "stein" is also a key in regelkartet with Fugetegn.ES, and several full words ending
+			// in it are listed with S ("kalkstein", "murstein", "gallestein"). Keep these three
+			// lists in step when editing any of them.
+			endingsliste.Add("stein",0);
+			// This is the only ending with a named position, MIDT_I_ORD. "vann" also ends many
+			// whole words in regelkartet, such as "ferskvann", "høyvann" and "saltvann", so
+			// changing this position affects how those words are split.
+			endingsliste.Add("vann",Sammensetningsmanager.ORDPOSISJON.MIDT_I_ORD);
+		}
+	}
+}
