@@ -15,7 +15,7 @@ namespace LingdysFransk
 		static LingdysFransk() {
 			// Product type is set before the instance is created, because the constructor asks
 			// Produktfabrikk for a factory and must get the LingDysFransk one.
-			Produktfabrikk.gjeldendeProdukttype = Produkttype.LingDysFransk;
+			Produktfabrikk.gjeldendeProdukttype = Produkttype.LingdysFransk;
 			elsaNiaapplikasjoninstans = new LingdysFransk();
 			framdriftsbjelkeUtseende.BjelkenErSynlig = true;
 			// Splash-screen coordinates in pixels; the bar spans 506 pixels from x 7, ending at x

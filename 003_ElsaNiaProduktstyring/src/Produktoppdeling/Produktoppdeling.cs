@@ -556,6 +556,14 @@ namespace ElsaNiaProduktstyring.Produktoppdeling
             spellerStrings.Add("de-CH");
             return spellerStrings;
         }
+
+        /// <returns>
+        /// Et lisensflaggsett uten eget produktflagg.
+        /// </returns>
+        public override LicenseOptions GetLicenseFlag()
+        {
+            return new LicenseOptions();
+        }
     }
 
     public class LingDysfabrikk : Produktfabrikk
@@ -1257,10 +1265,6 @@ namespace ElsaNiaProduktstyring.Produktoppdeling
             return 20;
         }
 
-        /// <summary>
-        /// Leaves GetLicenseFlag unimplemented, so this class stays abstract and the static
-        /// instance below it cannot be built as written.
-        /// </summary>
         public override Dictionary<enumOpenOfficefiler, string> hentOOoFilnavn()
         {
             Dictionary<enumOpenOfficefiler, string> fileNames;
@@ -1326,6 +1330,14 @@ namespace ElsaNiaProduktstyring.Produktoppdeling
         public override bool viserHtmlordbok()
         {
             return true;
+        }
+
+        /// <returns>
+        /// Et lisensflaggsett uten eget produktflagg.
+        /// </returns>
+        public override LicenseOptions GetLicenseFlag()
+        {
+            return new LicenseOptions();
         }
     }
 

@@ -927,15 +927,15 @@ namespace ElsaNia.Windows
             {
                 return loadedLicense.LingRight;
             }
-            if (type == Produkttype.LingDysTysk)
+            if (type == Produkttype.LingdysTysk)
             {
                 return loadedLicense.LingDysTysk;
             }
-            if (type == Produkttype.LingDysSpansk)
+            if (type == Produkttype.LingdysSpansk)
             {
                 return loadedLicense.LingDysSpansk;
             }
-            if (type == Produkttype.LingDysFransk)
+            if (type == Produkttype.LingdysFransk)
             {
                 return loadedLicense.LingDysFransk;
             }
