@@ -7,6 +7,8 @@ cd "$(dirname "$0")"
 dotnet build ElsaNia.sln -nologo -clp:ErrorsOnly || { echo "build failed"; echo "0 passed, 1 failed"; exit 1; }
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe | head -1)
 export MONO_IOMAP=all
+# Mono's file-backed registry, for the tests in a folder of their own
+export MONO_REGISTRY_PATH="$PWD/tests/bin/registry"
 run=(mono "$runner" tests/bin/ElsaNia.Tests.dll -noappdomain -parallel none -xml tests/bin/results.xml)
 if [ -z "$DISPLAY" ]; then run=(xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}"); fi
 "${run[@]}"

@@ -5,7 +5,7 @@ namespace Ixrarel.SpellerServer.API
     /// <summary>
     /// Handles one pending shared-memory request on each call.
     /// </summary>
-    internal interface ISpellerServer : IDisposable
+    public interface ISpellerServer : IDisposable
     {
         void ProcessCommand();
     }

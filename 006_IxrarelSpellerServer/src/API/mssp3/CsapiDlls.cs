@@ -3,7 +3,7 @@ namespace Ixrarel.SpellerServer.API.mssp3
     /// <summary>
     /// Mutable struct: editing a copy leaves the stored original unchanged.
     /// </summary>
-    public struct DllAndLexFiles
+    public struct CsapiDlls
     {
         public string Custom32BitDllFileName { get; set; }
 
