@@ -59,9 +59,10 @@ namespace ElsaNia.Tests.SpellerServer
             wordNoekkel = installRoot;
             Registry.SetValue(@"HKEY_CLASSES_ROOT\Word.Application\CurVer", "", "Word.Application." + versjon);
             Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + installRoot, "Path", mappe + Path.DirectorySeparatorChar);
-            // The reader joins the install root and PROOF\<lex> as Windows paths.
+            // The reader joins the install root and PROOF\<lex> as Windows paths (MONO_IOMAP maps them).
             var lexfil = mappe + Path.DirectorySeparatorChar + @"PROOF\" + lex;
-            File.WriteAllText(lexfil, "");
+            Directory.CreateDirectory(Path.Combine(mappe, "PROOF"));
+            File.WriteAllText(Path.Combine(mappe, "PROOF", lex), "");
 
             var konfigurator = Konfigurator(spraak);
             Assert.True(konfigurator.TryRegister32BitComponent());
