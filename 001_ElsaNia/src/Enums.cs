@@ -5,6 +5,18 @@ namespace ElsaNia
         d1, d2, d3, c1, c2
     }
 
+    /// <summary>
+    /// How compound words are handled: not at all, suggested (optionally shown with the delimiter
+    /// between the parts), or accepted in verification only.
+    /// </summary>
+    public enum CompoundingStrategy
+    {
+        NO_COMPOUNDING = 0,
+        SUGGEST_COMPOUND = 1,
+        SHOW_DELIMITER = 2,
+        VERIFY_COMPOUND = 3,
+    }
+
     public enum SpellerStrategy
     {
         /// <summary>

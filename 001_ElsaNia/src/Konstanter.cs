@@ -273,7 +273,25 @@ namespace ElsaNia
             POS_PARTIKKEL = 14,  // particle
             POS_VAKAT = 15,		 // vacant
             POS_PREFIX = 16,	 // prefix
+            KORTORD = 17,        // German short word (bound first part)
+            FRASE = 18,          // German part word that makes sense as a phrase
+            REGEXP = 19,         // German pattern entry
 
+            // The names the French, German and Oxford word-class handlers use for the classes above.
+            ADJ = POS_ADJ, ADJEKTIV = POS_ADJ,
+            ADV = POS_ADV, ADVERB = POS_ADV,
+            DET = POS_DET, DETERMINATIV = POS_DET,
+            INFINITTMERKE = POS_INFM,
+            INTERJ = POS_INTERJ, INTERJEKSJON = POS_INTERJ,
+            KONJ = POS_KONJ, KONJUNKSJON = POS_KONJ,
+            PREP = POS_PREP, PREPOS = POS_PREP, PREPOSISJON = POS_PREP,
+            PRON = POS_PRON, PRONOMEN = POS_PRON,
+            SBU = POS_SUBJ,
+            SUBST = POS_SUBST, NOUN = POS_SUBST, SUBSTANTIV = POS_SUBST, EGENNAVN = POS_SUBST,
+            TALL = POS_TALL,
+            VERB = POS_VERB,
+            PARTIKKEL = POS_PARTIKKEL,
+            VERDITOM = POS_VAKAT,
         };
 
         #endregion Constants
@@ -286,6 +304,49 @@ namespace ElsaNia
         {
             TRADISJONELL = 1, // traditional lexicon
             UTVIDET = 2       // expanded lexicon
+        }
+
+        // Feature values of the French, German and Oxford word-class handlers. Their undefined
+        // value is UDEF (0); a status that is not UDEF uses the code of STATUS_NF, since the
+        // prediction filter drops side forms (2) and illegal forms (3).
+        public enum CaseTrekk { Udef = UDEF, Perfektum = STATUS_NF }
+        public enum CASETrekk { UDEF = Konstanter.UDEF }
+        public enum FORMTrekk { UDEF = Konstanter.UDEF }
+        public enum GENDTrekk { UDEF = Konstanter.UDEF }
+        public enum GRADTrekk { UDEF = Konstanter.UDEF }
+        public enum NUMTrekk { UDEF = Konstanter.UDEF }
+        public enum PERTrekk { UDEF = Konstanter.UDEF }
+        public enum PUNCTTrekk { UDEF = Konstanter.UDEF }
+        public enum SPESTrekk { UDEF = Konstanter.UDEF }
+        public enum SPRTrekk { UDEF = Konstanter.UDEF }
+        public enum SUBTrekk { UDEF = Konstanter.UDEF }
+        public enum TYPETrekk { UDEF = Konstanter.UDEF }
+        public enum VFORMTrekk { UDEF = Konstanter.UDEF }
+        public enum STATUSTrekk { STATUS_FINAL = STATUS_NF }
+        public enum Status { GODKJENT_ORD = STATUS_NF }
+
+        /// <summary>
+        /// German degree, with the GRAD codes above.
+        /// </summary>
+        public enum StavemateTall { UDEF = Konstanter.UDEF, GRAD_KOMP = Konstanter.GRAD_KOMP, GRAD_POS = GRAD_POSI, GRAD_SUPERLATIV = GRAD_SUP }
+
+        /// <summary>
+        /// German SPES features, with the SPES codes above where the meaning is the same.
+        /// </summary>
+        public enum SpesStrek {
+            SUFFN = SPES_SUFFIX,
+            PREFIX_NO = SPES_IKKE_SUBSTANTIVPREFIKS,
+            PREFIX_YES = SPES_SUBSTANTIVPREFIKS,
+            PREFIX_YES_SUFF_A = SPES_ADJEKTIVPREFIKS,
+            PREFIX_YES_SUFF_ADV = SPES_ADVERBPREFIKS,
+            PREFIX_YES_SUFF_PREP = SPES_PREPOSISJONPREFIKS,
+            PREFIX_YES_SUFF_PRON = SPES_PRONOMENPREFIKS,
+            PREFIX_YES_SUFF_V = SPES_VERBPREFIKS,
+            PREFIX_YES_SUFF_ART = SPES_ARTPREFIKS,
+            PREFIX_YES_SUFF_KONJ = SPES_KONJPREFIKS,
+            PREFIX_YES_SUFF_PART = SPES_PARTPREFIKS,
+            SPES_AKR = Konstanter.SPES_AKR,
+            SPES_FORK = Konstanter.SPES_FORK
         }
     }
 }

@@ -334,7 +334,7 @@ namespace ElsaNia {
 		/// conversion yields LINGDYSDEF_EGENNAVN (251).
 		/// </summary>
 		public override bool erEgennavn(int enKode) {
-			POSOgBoeyningstagg posOgBoeyningstagg = this.konverterTallTilPOSTagg(enKode);
+			POSOgBoeyningstagg posOgBoeyningstagg = konverterTallTilPOSTagg(enKode);
 
 			return posOgBoeyningstagg == POSOgBoeyningstagg.LINGDYSDEF_EGENNAVN;
 		} // erEgennavn()
@@ -343,7 +343,7 @@ namespace ElsaNia {
 		/// Same pattern as erEgennavn, but true only for LINGDYSDEF_STEDSNAVN (252).
 		/// </summary>
 		public override bool erStedsnavn(int enKode) {
-			POSOgBoeyningstagg posOgBoeyningstagg = this.konverterTallTilPOSTagg(enKode);
+			POSOgBoeyningstagg posOgBoeyningstagg = konverterTallTilPOSTagg(enKode);
 
 			return posOgBoeyningstagg == POSOgBoeyningstagg.LINGDYSDEF_STEDSNAVN;
 		} // erStedsnavn()
@@ -384,13 +384,13 @@ namespace ElsaNia {
 		/// True only for FRASE_NF (329) after conversion.
 		/// </summary>
 		public override bool erFrase(int enKode) {
-			POSOgBoeyningstagg posOgBoeyningstagg = this.konverterTallTilPOSTagg(enKode);
+			POSOgBoeyningstagg posOgBoeyningstagg = konverterTallTilPOSTagg(enKode);
 
 			return posOgBoeyningstagg == POSOgBoeyningstagg.FRASE_NF;
 		} // erFrase()
 
 		public override bool erBedriftsnavn(int enKode) {
-			POSOgBoeyningstagg posOgBoeyningstagg = this.konverterTallTilPOSTagg(enKode);
+			POSOgBoeyningstagg posOgBoeyningstagg = konverterTallTilPOSTagg(enKode);
 
 			return posOgBoeyningstagg == POSOgBoeyningstagg.LINGDYSDEF_BEDRIFTSNAVN;
 		} // erBedriftsnavn()
@@ -400,7 +400,7 @@ namespace ElsaNia {
 		/// name.
 		/// </summary>
 		public override bool erNavn(int enKode) {
-			POSOgBoeyningstagg posOgBoeyningstagg = this.konverterTallTilPOSTagg(enKode);
+			POSOgBoeyningstagg posOgBoeyningstagg = konverterTallTilPOSTagg(enKode);
 
 			return (posOgBoeyningstagg == POSOgBoeyningstagg.LINGDYSDEF_BEDRIFTSNAVN
 					|| posOgBoeyningstagg == POSOgBoeyningstagg.LINGDYSDEF_EGENNAVN

@@ -10,7 +10,7 @@ namespace ElsaNia
         /// </summary>
         public override int dekodeSPES(int enKode)
         {
-            POSOgBoeyningstagg Postag = this.konverterTallTilPOSTagg(enKode);
+            POSOgBoeyningstagg Postag = konverterTallTilPOSTagg(enKode);
             switch (Postag)
             {
                 case POSOgBoeyningstagg.ADJ_DEF_POSI_BAR_NF:
@@ -355,7 +355,7 @@ namespace ElsaNia
         /// </summary>
         public override int dekodeSUB(int enKode)
         {
-            switch (this.konverterTallTilPOSTagg(enKode))
+            switch (konverterTallTilPOSTagg(enKode))
             {
                 case POSOgBoeyningstagg.ADJ_FORK_NF:
                 case POSOgBoeyningstagg.KONJ_FORK_NF:
@@ -424,7 +424,7 @@ namespace ElsaNia
         /// </summary>
         public override int dekodeVFORM(int enKode)
         {
-            switch (this.konverterTallTilPOSTagg(enKode))
+            switch (konverterTallTilPOSTagg(enKode))
             {
                 case POSOgBoeyningstagg.VERB_IMP_NF:
                 case POSOgBoeyningstagg.VERB_IMP_SF:

@@ -1,9 +1,7 @@
 using System;
-using TP.Tools.Exceptions;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using TP.Tools.Diagnostics;
 
 namespace ElsaNia {
 	/// <summary>

@@ -991,6 +991,19 @@ namespace ElsaNia
             /// Et stammeord som kan kobles sammen med andre stammeord for å danne et nytt ord.
             /// </summary>
             LINGDYSDEF_DELORD = 250,
+            // Category and accent tags of the compound rules (TyskSammensetningsmananger).
+            CATEGORY_INWORD = 234,
+            CATEGORY_SOMETHING = 235,
+            CATEGORY_NON_SOMETHING = 236,
+            CATEGORY_KORTORD = 237,
+            ACCENT_1 = 238,
+            ACCENT_2 = 239,
+            ACCENT_3 = 240,
+            ACCENT_4 = 241,
+            ACCENT_5 = 242,
+            ACCENT_6 = 243,
+            ACCENT_7 = 244,
+            SUBST_PL = 245,
             /// <summary>
             /// Egennavn (hoveddelen (bortsett fra artikkel) av et enkelt navn eller et sammensatt navn 
             /// i ledende posisjon) 

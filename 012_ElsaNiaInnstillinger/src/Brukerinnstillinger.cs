@@ -437,9 +437,9 @@ namespace ElsaNia.Innstillinger
             {
                 frekvensgolv = p.defaultFrekvensgolv();
             }
-            // INGEN here means no Ordutvalg came from the XML, so the word selection is derived
+            // c2 (INGEN, outside the 0..3 slider) here means no Ordutvalg came from the XML, so the word selection is derived
             // from the floor instead.
-            if (gjeldendeOrdutvalg == WordClassification.INGEN)
+            if (gjeldendeOrdutvalg == WordClassification.c2)
             {
                 gjeldendeOrdutvalg = frekvensgolvTilOrdutvalg(frekvensgolv);
             }
@@ -805,7 +805,7 @@ namespace ElsaNia.Innstillinger
             }
         }
 
-        private CompoundingStrategy _sammensetningsstrategi = CompoundingStrategy.INGEN;
+        private CompoundingStrategy _sammensetningsstrategi = CompoundingStrategy.NO_COMPOUNDING;
 
         [XmlIgnore]
         public StrengOgSammensetningsstrategi[] Sammensetningsstrategier {
@@ -842,7 +842,7 @@ namespace ElsaNia.Innstillinger
             }
         }
 
-        private SpellerStrategy stavekontrollstrategi = SpellerStrategy.LING;
+        private SpellerStrategy stavekontrollstrategi = SpellerStrategy.COMBINED_LOOKUP;
 
         [XmlIgnore]
         public StrengOgStrategi[] Kontrollstrategier {
@@ -943,20 +943,22 @@ namespace ElsaNia.Innstillinger
         /// </summary>
         private void ordutvalgTilFrekvensgolv()
         {
+            // Ordutvalg is the word-class limit handed to the speller (Settings.WordClassification):
+            // d1 ALLE_ORD, d2 MYE_VANLIGE_ORD, d3 VANLIGE_ORD, c1 DEFAULT, c2 INGEN.
             // Values not listed here leave the floor unchanged.
             switch (gjeldendeOrdutvalg)
             {
-                case WordClassification.ALLE_ORD:
+                case WordClassification.d1:
                     frekvensgolv = 10;
                     break;
-                case WordClassification.MYE_VANLIGE_ORD:
+                case WordClassification.d2:
                     frekvensgolv = 5;
                     break;
-                case WordClassification.VANLIGE_ORD:
+                case WordClassification.d3:
                     frekvensgolv = 1;
                     break;
-                case WordClassification.DEFAULT:
-                case WordClassification.INGEN:
+                case WordClassification.c1:
+                case WordClassification.c2:
                     frekvensgolv = 0;
                     break;
             }
@@ -973,21 +975,21 @@ namespace ElsaNia.Innstillinger
             switch (frekvensgolv)
             {
                 case 5:
-                    return WordClassification.MYE_VANLIGE_ORD;
+                    return WordClassification.d2;
                 case 1:
-                    return WordClassification.VANLIGE_ORD;
+                    return WordClassification.d3;
                 case 0:
-                    return WordClassification.DEFAULT;
+                    return WordClassification.c1;
                 case 10:
-                    return WordClassification.ALLE_ORD;
+                    return WordClassification.d1;
                 default:
-                    return WordClassification.DEFAULT;
+                    return WordClassification.c1;
             }
         }
 
         private int frekvensgolv = -1;
 
-        private WordClassification gjeldendeOrdutvalg = WordClassification.INGEN;
+        private WordClassification gjeldendeOrdutvalg = WordClassification.c2;
 
         [XmlIgnore]
         public bool SorterEtterFrekvens

@@ -7,7 +7,6 @@ using ElsaNia.Stavekontroll.Erstatninger;
 using ElsaNia.Stavekontroll.Stavekontrollmetoder;
 using ElsaNia.Stavekontroll.Sortering;
 using ElsaNia.Stavekontroll.Sammensetninger;
-using ElsaNia.Util;
 using ElsaNia.Prediksjonskontroll;
 
 namespace ElsaNia.Stavekontroll
@@ -150,7 +149,7 @@ namespace ElsaNia.Stavekontroll
                     // A prediction with an unknown word class is swapped for the plain lookup
                     // results of its first word part, so the caller gets classified entries in its
                     // place.
-                    if (res.getPartOfSpeech() == WordClassification.UKJENT) // unknown
+                    if (res.getPartOfSpeech() == Konstanter.UDEF) // unknown
                     {
                         // This calls eksekverOppslag again while the lock may already be held; C#
                         // locks are re-entrant, so the same thread does not deadlock.

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Collections; //(Hashtable)
-using ElsaNia.Stavekontroll.Datareergenskap;
 using ElsaNia.Stavekontroll.Stavekontrollmetoder;
 using ElsaNia.Stavekontroll.Sortering;
 using ElsaNia.Stavekontroll.Erstatninger;
 using ElsaNia.Stavekontroll.Sammensetninger;
-using ElsaNia.Util;
 
 namespace ElsaNia.Stavekontroll
 {

@@ -232,7 +232,7 @@ namespace ElsaNia.Stavekontroll.Erstatninger
 				returstreng.Append("(hidden)");
 			// Omni groups get no wordlist suffix; others append the wordlist name, which is empty
 			// for unknown IDs.
-			if (this._ordlistetilhoerighet != (int) ORDLISTEID.OMNI_WORDLIST)
+			if (this._ordlistetilhoerighet != (int) ORDLISTEID.OMNI)
 				returstreng.Append(ordlisteTilStreng(this._ordlistetilhoerighet));
 
 			return returstreng.ToString();
@@ -245,19 +245,19 @@ namespace ElsaNia.Stavekontroll.Erstatninger
 		{
 			switch (ordlisteindeks)
 			{
-				case (int) ORDLISTEID.BOKMAAL_WORDLIST:
+				case (int) ORDLISTEID.BOKMAAL:
 					return "Bokmål";
-				case (int) ORDLISTEID.NYNORSKA_WORDLIST:
+				case (int) ORDLISTEID.NYNORSK:
 					return "Nynorsk";
-				case (int) ORDLISTEID.GERMAN_WORDLIST:
+				case (int) ORDLISTEID.DEUTSCH:
 					return "Deutsch";
-				case (int) ORDLISTEID.ENGLISH_UK_WORDLIST:
+				case (int) ORDLISTEID.OXFORD:
 					return "Oxford";
-				case (int) ORDLISTEID.ESPANOL_WORDLIST:
+				case (int) ORDLISTEID.ESPANYOL:
 					return "Espanyol";
-				case (int) ORDLISTEID.OMNI_WORDLIST:
+				case (int) ORDLISTEID.OMNI:
 					return "Omni";
-				case (int) ORDLISTEID.FRANSK_WORDLIST:
+				case (int) ORDLISTEID.FRENCH:
 					return "French";
 				case (int) ORDLISTEID.USER_WORDLIST:
 					return "Brukerordliste";
@@ -424,7 +424,7 @@ namespace ElsaNia.Stavekontroll.Erstatninger
 					(
 					((int) ordlisteID == _ordlistetilhoerighet) ||
 					(ordlisteID	== ORDLISTEID.USER_WORDLIST ) ||
-					(_ordlistetilhoerighet == (int) ORDLISTEID.OMNI_WORDLIST)
+					(_ordlistetilhoerighet == (int) ORDLISTEID.OMNI)
 					);
 		}
 

@@ -167,6 +167,17 @@ namespace ElsaNia.Stavekontroll.Erstatninger {
     }
 
     /// <summary>
+    /// Sets one group on or off through its Aktiv setter, so the change is signalled. A name that
+    /// matches no group is skipped.
+    /// </summary>
+    public void setGroupStatusForIndividualGroup(string gruppenavn, bool status) {
+      Erstatningsgruppe enGruppe = this.hentGruppeFraNavn(gruppenavn);
+      if (enGruppe != null) {
+        enGruppe.Aktiv = status;
+      }
+    }
+
+    /// <summary>
     /// Names that match no group are skipped without notice.
     /// </summary>
     public void settGruppestatuser(Erstatningsgruppestatus[] statussamling) {

@@ -1,4 +1,3 @@
-using TP = TPNetwork.TPEventLog;
 
 namespace ElsaNia.Stavekontroll.Sammensetninger {
 	/// <summary> 

@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 
 namespace ElsaNia.Stavekontroll.Sammensetninger
@@ -229,9 +231,9 @@ namespace ElsaNia.Stavekontroll.Sammensetninger
             return returverdi;
         }
 
-	    public IEnumerator GetEnumerator()
+	    public IEnumerator<Sammensetningskomponent> GetEnumerator()
 	    {
-	        return _sammensetningsliste.GetEnumerator();
+	        return _sammensetningsliste.Cast<Sammensetningskomponent>().GetEnumerator();
 	    }
 
 	}

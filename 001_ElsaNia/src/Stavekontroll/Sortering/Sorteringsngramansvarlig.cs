@@ -30,7 +30,7 @@ namespace ElsaNia.Stavekontroll.Sortering
 			kontrollerOgLastInnholdsautomat();
 
 			ArrayList venstrekontekstsamling = lagVenstrekontekstsamling(konverterVenstrekontekstTilListe(venstrekontekst));
-			SpellCheckResult[] alleResultater = stavekontrollresultat.getAllResults();
+			List<SpellCheckResult> alleResultater = stavekontrollresultat.getAllResults();
 			foreach (SpellCheckResult aktueltResultat in alleResultater)
 			{
 				int maksVekt = 0;

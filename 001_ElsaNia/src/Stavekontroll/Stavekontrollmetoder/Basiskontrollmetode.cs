@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using ElsaNia.Stavekontroll.Erstatninger;
+using ElsaNia.Stavekontroll.Sammensetninger;
 
 namespace ElsaNia.Stavekontroll.Stavekontrollmetoder
 {
