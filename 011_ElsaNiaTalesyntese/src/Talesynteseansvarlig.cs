@@ -456,7 +456,7 @@ namespace ElsaNia.Talesyntese
             // 2003, it selects a fixed voice and speaks an empty string on both voices.
             if (waveOutGetNumDevs() != 0)
             {
-                if (ElsaNiaUtilities.OsVersion.getOsVersion() == OsVersionEnum.WIN2003SERVER)
+                if (ElsaNiaUtilities.OsVersion.getOsVersion() == OsVersionEnum.WindowsXP2K3)
                 {
                     settStemme(_stemmen, "Microsoft Sam");
                     settStemme(_enkeltordsStemme, "Microsoft Sam");

@@ -6,7 +6,7 @@ namespace ElsaNia.Talesyntese
 
     using ElsaNia.Innstillinger;
     using ElsaNia.Talesyntese;
-    using ElsaNia.Utilities;
+    using ElsaNiaUtilities;
 
     using SpeechLib;
     using System.Text.RegularExpressions;

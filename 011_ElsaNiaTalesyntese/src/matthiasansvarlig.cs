@@ -1,7 +1,7 @@
 namespace ElsaNia.Talesyntese
 {
     using ElsaNia.Innstillinger;
-    using ElsaNia.Utilities;
+    using ElsaNiaUtilities;
 
     /// <summary>
     /// Adds nothing to the Cepstral base; this voice uses its preprocessing and speed conversion.

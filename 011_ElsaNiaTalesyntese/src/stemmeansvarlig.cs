@@ -62,9 +62,8 @@ namespace ElsaNia.Talesyntese
             {
                 if (enStrengebygger.ToString().Contains(forkortelse))
                 {
-                    // Only the period is escaped; the rest of the key is used in the regex as it
-                    // stands.
-                    forkortelseUtenPunktum = forkortelse.Replace(".", "\\.");
+                    // The key is escaped, so "." and "$" match only themselves.
+                    forkortelseUtenPunktum = Regex.Escape(forkortelse);
 
                     // ekspander forkortelsen dersom det står i begynnelsen av setningen
                     enStrengebygger = new StringBuilder(Regex.Replace(enStrengebygger.ToString(), "^" + forkortelseUtenPunktum + " ", 
