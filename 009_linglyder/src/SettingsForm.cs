@@ -46,7 +46,7 @@ namespace linglyder
         public SettingsForm(ConfigFile configFile)
         {
             // Controls must exist before the combo boxes are filled; filling them fires the
-            // TextChanged handlers, which write back to _configFile, so _configFile is assigned
+            // selection handlers, which write back to _configFile, so _configFile is assigned
             // right after.
             InitializeComponent();
             this._configFile = configFile;
@@ -445,7 +445,7 @@ namespace linglyder
             this.lyderVoiceComboBox.Name = "lyderVoiceComboBox";
             this.lyderVoiceComboBox.Size = new System.Drawing.Size(282, 24);
             this.lyderVoiceComboBox.TabIndex = 17;
-            this.lyderVoiceComboBox.TextChanged += new System.EventHandler(this.lyderVoiceComboBox_TextChanged);
+            this.lyderVoiceComboBox.SelectedIndexChanged += new System.EventHandler(this.lyderVoiceComboBox_TextChanged);
             // 
             // lbDownloadArne
             // 
@@ -478,7 +478,7 @@ namespace linglyder
             this.voiceComboBox.Name = "voiceComboBox";
             this.voiceComboBox.Size = new System.Drawing.Size(282, 24);
             this.voiceComboBox.TabIndex = 20;
-            this.voiceComboBox.TextChanged += new System.EventHandler(this.voiceComboBox_TextChanged);
+            this.voiceComboBox.SelectedIndexChanged += new System.EventHandler(this.voiceComboBox_TextChanged);
             // 
             // line3
             // 
