@@ -258,18 +258,14 @@ namespace ElsaNia.Kontrollpanelbibliotek
         }
 
         /// <summary>
-        /// Acts on the selected rule, not the row at e.Index; a tick on an unselected row is not
-        /// applied to that row's rule. The value set is the new state, since ItemCheck fires before
-        /// the tick changes.
+        /// Acts on the rule in the row at e.Index, which is also the row Items.Add ticks when a
+        /// rule is added. The value set is the new state, since ItemCheck fires before the tick
+        /// changes.
         /// </summary>
         private void brukerregellisteboks_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            // Henter den aktuelle regelen, kan ikkje gjere noko utan denne
-            UserSubstitutionRule regel = valgtRegel();
-            if (regel == null)
-            {
-                return;
-            }
+            // Henter den aktuelle regelen
+            var regel = (UserSubstitutionRule) brukerregellisteboks.Items[e.Index];
 
             regel.Aktiv = (e.NewValue == CheckState.Checked);
         }

@@ -103,7 +103,7 @@ namespace ElsaNia.Kontrollpanelbibliotek
             _komboHurtigtast.Items.AddRange(hurtigtastlisteUtanUnntak);
 
             // Set det valde alternativet i komboen
-            for (int teller = 0; teller < (hurtigtastlisteUtanUnntak.Length - 1); teller++)
+            for (int teller = 0; teller < hurtigtastlisteUtanUnntak.Length; teller++)
             {
                 if (hurtigtastlisteUtanUnntak[teller].Hurtigtastkode == valdeKoden)
                 {
@@ -122,7 +122,7 @@ namespace ElsaNia.Kontrollpanelbibliotek
         private void oppdaterSjekkbruk(Brukerinnstillinger.enumHurtigtastkoder hurtigtastkode)
         {
             // Ingenting valt, utheveir heile kontrollen
-            if (hurtigtastkode == Brukerinnstillinger.enumHurtigtastkoder.INGEN)
+            if (hurtigtastkode == Brukerinnstillinger.enumHurtigtastkoder.INGEN_HURTIGTAST)
             {
                 settSjekkverdi(false);
                 return;

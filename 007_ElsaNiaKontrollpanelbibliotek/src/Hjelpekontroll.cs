@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using ElsaNia.Utilities;
 using ElsaNiaLokalisering;
 using ElsaNiaProduktstyring.Produktoppdeling;
 using ElsaNia.Innstillinger;

@@ -60,12 +60,12 @@ namespace ElsaNia.Kontrollpanelbibliotek
 
     private void settDataExec()
     {
-      forrigeForslagstast.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.forrigeForslag);
-      nesteForslagstast.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.nesteForslag);
-      settInnForslagstast.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.settInnForslag);
-      orduttaletast.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.ordetsUttale);
-      kontrollpaneltast.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.visKontrollpanel);
-      ordboksinnholdtast.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.visOrdboksinnhold);
+      forrigeForslagstast.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.VELG_FORRIGE);
+      nesteForslagstast.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.VELG_NESTE);
+      settInnForslagstast.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.SETT_INN);
+      orduttaletast.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.UTTAL_ORD);
+      kontrollpaneltast.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.VIS_KONTROLLPANEL);
+      ordboksinnholdtast.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.VIS_ORDBOK);
     }
 
 

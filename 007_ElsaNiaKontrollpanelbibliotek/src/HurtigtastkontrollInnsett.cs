@@ -71,21 +71,21 @@ namespace ElsaNia.Kontrollpanelbibliotek
     }
 
     /// <summary>
-    /// The control numbered N is bound to innsettForslagN. For example, forslagstast03 edits
-    /// innsettForslag3. Keep this pairing in step with the numbered labels.
+    /// The control numbered N is bound to DIREKTE_INNSETT_N. For example, forslagstast03 edits
+    /// DIREKTE_INNSETT_3. Keep this pairing in step with the numbered labels.
     /// </summary>
     private void settDataExec()
     {
-      forslagstast01.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.innsettForslag1);
-      forslagstast02.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.innsettForslag2);
-      forslagstast03.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.innsettForslag3);
-      forslagstast04.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.innsettForslag4);
-      forslagstast05.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.innsettForslag5);
-      forslagstast06.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.innsettForslag6);
-      forslagstast07.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.innsettForslag7);
-      forslagstast08.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.innsettForslag8);
-      forslagstast09.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.innsettForslag9);
-      forslagstast10.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.innsettForslag10);
+      forslagstast01.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.DIREKTE_INNSETT_1);
+      forslagstast02.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.DIREKTE_INNSETT_2);
+      forslagstast03.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.DIREKTE_INNSETT_3);
+      forslagstast04.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.DIREKTE_INNSETT_4);
+      forslagstast05.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.DIREKTE_INNSETT_5);
+      forslagstast06.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.DIREKTE_INNSETT_6);
+      forslagstast07.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.DIREKTE_INNSETT_7);
+      forslagstast08.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.DIREKTE_INNSETT_8);
+      forslagstast09.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.DIREKTE_INNSETT_9);
+      forslagstast10.settData(_hurtigtastinnstillinger, Brukerinnstillinger.enumHurtigtasttyper.DIREKTE_INNSETT_10);
     }
 
     /// <summary>

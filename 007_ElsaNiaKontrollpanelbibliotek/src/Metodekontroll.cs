@@ -34,16 +34,16 @@ namespace ElsaNia.Kontrollpanelbibliotek
             // A strategy outside these four cases leaves the buttons as they were.
             switch (_oppsettinnstillinger.Stavekontrollstrategi)
             {
-                case SpellerStrategy.EH:
+                case SpellerStrategy.BASIS_EXTENSION:
                     radioBasiskontrollpaagygg.Checked = true;
                     break;
-                case SpellerStrategy.EH_O:
+                case SpellerStrategy.RULES_THEN_BASIS:
                     radioErstatningsreglerOgBasiskontroll.Checked = true;
                     break;
-                case SpellerStrategy.EO:
+                case SpellerStrategy.ONLY_BASIS:
                     radioKunBasiskontroll.Checked = true;
                     break;
-                case SpellerStrategy.E:
+                case SpellerStrategy.ONLY_RULES:
                     radioKunErstatningsregler.Checked = true;
                     break;
             }
@@ -69,12 +69,12 @@ namespace ElsaNia.Kontrollpanelbibliotek
         /// <returns>Aktuell stavekontrollstrategi.</returns>
         private SpellerStrategy sjekkaKnappTilStrategi()
         {
-            if(radioErstatningsreglerOgBasiskontroll.Checked) return SpellerStrategy.EH_O;
-            if(radioKunBasiskontroll.Checked) return SpellerStrategy.EO;
-            if(radioKunErstatningsregler.Checked) return SpellerStrategy.E;
-            // If no other button is checked, the result falls back to EH, the same as
+            if(radioErstatningsreglerOgBasiskontroll.Checked) return SpellerStrategy.RULES_THEN_BASIS;
+            if(radioKunBasiskontroll.Checked) return SpellerStrategy.ONLY_BASIS;
+            if(radioKunErstatningsregler.Checked) return SpellerStrategy.ONLY_RULES;
+            // If no other button is checked, the result falls back to BASIS_EXTENSION, the same as
             // radioBasiskontrollpaagygg.
-            return SpellerStrategy.EH;
+            return SpellerStrategy.BASIS_EXTENSION;
         }
     }
 }

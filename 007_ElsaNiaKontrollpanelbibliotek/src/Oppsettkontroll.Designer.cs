@@ -46,7 +46,7 @@ namespace ElsaNia.Kontrollpanelbibliotek
             this.etikettOrdutvalg = new System.Windows.Forms.Label();
             this.etikettSammensetninger = new System.Windows.Forms.Label();
             this.panelOppsett = new System.Windows.Forms.Panel();
-            this.glidebryterOrdutvalg = new Windows.TransparentGlidebryter();
+            this.glidebryterOrdutvalg = new global::Windows.TransparentGlidebryter();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.SjekkVisPrediksjon = new System.Windows.Forms.CheckBox();
@@ -201,7 +201,7 @@ namespace ElsaNia.Kontrollpanelbibliotek
         private bool _glidebryterOppdateres;
         private ElsaNia.Innstillinger.Brukerinnstillinger _oppsettinnstillinger;
         private global::System.Windows.Forms.Panel panelOppsett;
-        private Windows.TransparentGlidebryter glidebryterOrdutvalg;
+        private global::Windows.TransparentGlidebryter glidebryterOrdutvalg;
         private global::System.Windows.Forms.CheckBox SjekkVisPrediksjon;
         private ElsaNia.Innstillinger.ISammensetningsinnstillinger _sammensetningsinnstillinger;
     }

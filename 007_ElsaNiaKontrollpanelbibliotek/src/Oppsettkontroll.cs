@@ -20,7 +20,7 @@ namespace ElsaNia.Kontrollpanelbibliotek
             settHendingshandering();
         }
 
-        private void glidebryterOrdutvalgOnValueChanged(object sender, Windows.TransparentGlidebryterHandlingsArgumenter e)
+        private void glidebryterOrdutvalgOnValueChanged(object sender, global::Windows.TransparentGlidebryterHandlingsArgumenter e)
         {
             // This is set while settData moves the slider, so loading the stored value does not
             // write it straight back.
