@@ -278,6 +278,14 @@ namespace ElsaNia
             }
         }
 
+        /// <summary>
+        /// A word entry ends a word (Tegn.tegnErSluttenPaaOrd).
+        /// </summary>
+        public override bool ordFinnes()
+        {
+            return true;
+        }
+
         public override void hentOrdider(List<Ordid> ordidvektor)
         {
             ordidvektor.Add(new Ordid(this));

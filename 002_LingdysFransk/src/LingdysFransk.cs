@@ -57,7 +57,7 @@ namespace LingdysFransk
 			// The path is built by plain concatenation, so assemblykatalog must already end with a
 			// directory separator.
 			ordlisteinnstillinger.Ordlistefilnavn = assemblykatalog + "ordlistefr.dat";
-			ordlisteinnstillinger.Ordlisteid = ORDLISTEID.LingDysFransk_900;
+			ordlisteinnstillinger.Ordlisteid = ORDLISTEID.FRENCH;
 		}
 		#endregion
 	}

@@ -45,9 +45,9 @@ namespace LingDys {
             // The directory is joined without a separator, so assemblykatalog must already end
             // with one.
             bokmaal.Ordlistefilnavn = assemblykatalog + "ordlistebm.dat";
-            bokmaal.Ordlisteid = ORDLISTEID.Ordlistebm;
+            bokmaal.Ordlisteid = ORDLISTEID.BOKMAAL;
             nynorsk.Ordlistefilnavn = assemblykatalog + "ordlistenn.dat";
-            nynorsk.Ordlisteid = ORDLISTEID.Ordlistenn;
+            nynorsk.Ordlisteid = ORDLISTEID.NYNORSK;
         }
     }
 }

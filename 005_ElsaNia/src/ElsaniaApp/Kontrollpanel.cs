@@ -4,7 +4,6 @@ namespace ElsaniaApp
 	using System.Drawing;
 	using System.Windows.Forms;
 	using ElsaNia;
-	using ElsaNia.ExtensionMethods;
 	using ElsaNia.Innstillinger;
 	using ElsaNia.Kontrollpanelbibliotek;
 	using ElsaNia.Stavekontroll;

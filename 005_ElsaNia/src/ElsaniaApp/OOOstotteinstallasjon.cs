@@ -320,13 +320,13 @@ namespace ElsaniaApp
             {
                 // On remove, the same file name is passed without the base directory. On add, the
                 // full path under the install folder is used.
-                _psi.Arguments = "remove --force --verbose \"" + _p.hentOOoFilnavn()[LingITprodukt.enumOpenOfficefiler.filBrukeroppsettingerKonfigurasjonsforsyning] + "\"";
+                _psi.Arguments = "remove --force --verbose \"" + _p.hentOOoFilnavn()[LingITprodukt.enumOpenOfficefiler.ADDONOXT] + "\"";
                 fjernLingProduktHome();
             }
             else
             {
                 settLingProduktHome();
-                _psi.Arguments = "add --force --verbose \"" + Common.fjernDobleKatalogseparatortegn(AppDomain.CurrentDomain.BaseDirectory + _p.hentOOoFilnavn()[LingITprodukt.enumOpenOfficefiler.filBrukeroppsettingerKonfigurasjonsforsyning]) +
+                _psi.Arguments = "add --force --verbose \"" + Common.fjernDobleKatalogseparatortegn(AppDomain.CurrentDomain.BaseDirectory + _p.hentOOoFilnavn()[LingITprodukt.enumOpenOfficefiler.ADDONOXT]) +
                     "\"";
             }
             _psi.RedirectStandardOutput = true;
@@ -364,7 +364,7 @@ namespace ElsaniaApp
         {
             try
             {
-                string bruFilnavn = _p.hentOOoFilnavn()[LingITprodukt.enumOpenOfficefiler.filOpenOffice];
+                string bruFilnavn = _p.hentOOoFilnavn()[LingITprodukt.enumOpenOfficefiler.ADDONDLL];
                 // The bridge library overwrites any existing copy in the Writer program folder. A
                 // failure is rethrown with a localized message, so the installation stops before
                 // registration.

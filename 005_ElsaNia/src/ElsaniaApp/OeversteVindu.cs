@@ -13,9 +13,12 @@ namespace ElsaniaApp
         {
         }
 
+        /// <summary>
+        /// Null when there is no foreground window, so the dialog gets no owner.
+        /// </summary>
         public static IWin32Window Instansen
         {
-            get { return m_DesktopWindow; }
+            get { return ((IWin32Window) m_DesktopWindow).Handle == IntPtr.Zero ? null : m_DesktopWindow; }
         }
 
         IntPtr IWin32Window.Handle

@@ -13,10 +13,12 @@ namespace ElsaNia.Ordbok
 	{
 		private readonly List<Produkttype> _containsLinks = new List<Produkttype> 
 		{	
-			Produkttype.PronomenSynonymordbok, 
-			Produkttype.NynorskordboksysteminnholdUtenLenkerOgLenkerTilNettordbok, 
-			Produkttype.SynonymordbokNynorsk,
-			Produkttype.SynonymordbokIFM			
+			// Dictionary content types that Produkttype (the product enum) does not have, so no
+			// product gets insert links:
+			//Produkttype.PronomenSynonymordbok, 
+			//Produkttype.NynorskordboksysteminnholdUtenLenkerOgLenkerTilNettordbok, 
+			//Produkttype.SynonymordbokNynorsk,
+			//Produkttype.SynonymordbokIFM			
 		};
 
 		private SettInnOrdFraOrdboksvinduEventHandler am;

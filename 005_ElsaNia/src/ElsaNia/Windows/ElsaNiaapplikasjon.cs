@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Threading;
 using ElsaNia;
 using ElsaNia.Innstillinger;
-using ElsaNia.Lookup;
 using ElsaNiaApp;
 using ElsaniaApp;
 using ElsaNiaLokalisering;

@@ -289,7 +289,7 @@ namespace ElsaNia.Windows
                     _brukerinnstillinger.hentHurtigtastvalg(enHurtigtasttype);
                 string hurtigtastnavn = Brukerinnstillinger.hentTasteNavn(enHurtigtastkode);
                 // Legger evt. modifikator på forslaget til hvilket utseende bakgrunnsteksten skal ha
-                if (enHurtigtastkode != Brukerinnstillinger.enumHurtigtastkoder.HK_AVSTENGT)
+                if (enHurtigtastkode != Brukerinnstillinger.enumHurtigtastkoder.INGEN_HURTIGTAST)
                 {
                     // Alt is prefixed first and Ctrl last, so a key with both modifiers is shown
                     // as "C + A + key".
@@ -648,15 +648,15 @@ namespace ElsaNia.Windows
                     {
                         string ord = innhold.Trim(); //Fjerner mellomrom først og sist i ordet
 
-                        if (Produktfabrikk.gjeldendeProdukttype == Produkttype.LingSmart_Spell)
+                        if (Produktfabrikk.gjeldendeProdukttype == Produkttype.LingdysTysk)
                         {
-                            _hovedvinduet.slaaOppInyOrdboksModul(ORDLISTEID.ORDBOKA_ny_DICT_ID_CAPP_ALL_LA, ord);
+                            _hovedvinduet.slaaOppInyOrdboksModul(ORDLISTEID.DEUTSCH, ord);
                         }
-                        else if (Produktfabrikk.gjeldendeProdukttype == Produkttype.ElsaNia)
+                        else if (Produktfabrikk.gjeldendeProdukttype == Produkttype.LingDys)
                         {
-                            // ElsaNia prefers the word list reported by the document handler and
+                            // LingDys prefers the word list reported by the document handler and
                             // falls back to the product's own list when that is undefined.
-                            if (ElsaNiaHovedvindu.wordlistFromDocHandler != ORDLISTEID.ORDLISTE_udefinert)
+                            if (ElsaNiaHovedvindu.wordlistFromDocHandler != ORDLISTEID.UNKNOWN)
                             {
                                 _hovedvinduet.slaaOppInyOrdboksModul(ElsaNiaHovedvindu.wordlistFromDocHandler, ord);
                             }
@@ -666,17 +666,17 @@ namespace ElsaNia.Windows
                                     (ORDLISTEID) produkt.hentOrdlisteID(), ord);
                             }
                         }
-                        else if (Produktfabrikk.gjeldendeProdukttype == Produkttype.LingApp_Doc_EN)
+                        else if (Produktfabrikk.gjeldendeProdukttype == Produkttype.LingRight)
                         {
-                            _hovedvinduet.slaaOppInyOrdboksModul(ORDLISTEID.LingApp_Doc_EN, ord);
+                            _hovedvinduet.slaaOppInyOrdboksModul(ORDLISTEID.OXFORD, ord);
                         }
-                        else if (Produktfabrikk.gjeldendeProdukttype == Produkttype.LingApp_Doc_ES)
+                        else if (Produktfabrikk.gjeldendeProdukttype == Produkttype.LingdysSpansk)
                         {
-                            _hovedvinduet.slaaOppInyOrdboksModul(ORDLISTEID.LingApp_Doc_ES, ord);
+                            _hovedvinduet.slaaOppInyOrdboksModul(ORDLISTEID.ESPANYOL, ord);
                         }
-                        else if (Produktfabrikk.gjeldendeProdukttype == Produkttype.LingApp_Doc_FR)
+                        else if (Produktfabrikk.gjeldendeProdukttype == Produkttype.LingdysFransk)
                         {
-                            _hovedvinduet.slaaOppInyOrdboksModul(ORDLISTEID.LingApp_Doc_FR, ord);
+                            _hovedvinduet.slaaOppInyOrdboksModul(ORDLISTEID.FRENCH, ord);
                         }
                         else
                         {
@@ -693,11 +693,11 @@ namespace ElsaNia.Windows
 
                     //Velger ordbok som er mest riktig for dette ordet
                     ORDLISTEID resultatordliste = gjeldendeResultat.getWordlist();
-                    if (Produktfabrikk.gjeldendeProdukttype == Produkttype.LingSmart_Spell
-                        || Produktfabrikk.gjeldendeProdukttype == Produkttype.ElsaNia
-                        || Produktfabrikk.gjeldendeProdukttype == Produkttype.LingApp_Doc_ES
-                        || Produktfabrikk.gjeldendeProdukttype == Produkttype.LingApp_Doc_FR
-                        || Produktfabrikk.gjeldendeProdukttype == Produkttype.LingApp_Doc_EN)
+                    if (Produktfabrikk.gjeldendeProdukttype == Produkttype.LingdysTysk
+                        || Produktfabrikk.gjeldendeProdukttype == Produkttype.LingDys
+                        || Produktfabrikk.gjeldendeProdukttype == Produkttype.LingdysSpansk
+                        || Produktfabrikk.gjeldendeProdukttype == Produkttype.LingdysFransk
+                        || Produktfabrikk.gjeldendeProdukttype == Produkttype.LingRight)
                     {
                         _hovedvinduet.slaaOppInyOrdboksModul(resultatordliste, sammensattOrd[0].ToString()); // sammensatt ordid
                     }
@@ -804,15 +804,15 @@ namespace ElsaNia.Windows
             string verdiSomSjekkes = forslag.ToString();
 
             ORDLISTEID ordliste = forslag.Resultatliste[0].getWordlist();
-            // Results from UserHKList are not looked up. The last result from any other list
-            // decides the dictionary, and if there is none, UserHKList is kept and the default
+            // Results from USER_WORDLIST are not looked up. The last result from any other list
+            // decides the dictionary, and if there is none, USER_WORDLIST is kept and the default
             // branch applies.
-            if (ordliste == ORDLISTEID.UserHKList)
+            if (ordliste == ORDLISTEID.USER_WORDLIST)
             {
                 foreach (SpellCheckResult resultat in forslag.Resultatliste)
                 {
                     ORDLISTEID denne = resultat.getWordlist();
-                    if (denne != ORDLISTEID.UserHKList)
+                    if (denne != ORDLISTEID.USER_WORDLIST)
                     {
                         ordliste = denne;
                     }
@@ -824,32 +824,32 @@ namespace ElsaNia.Windows
 
             switch (ordliste)
             {
-                case ORDLISTEID.ORDBOKA_ny_DICT_ID_CAPP_ALL_LA:
+                case ORDLISTEID.DEUTSCH:
                     // LingProof uses the flag already stored with the suggestion instead of
                     // querying the dictionary module.
                     knappSlaaOpp.Enabled = Produktfabrikk.gjeldendeProdukttype == Produkttype.LingProof
                         ? forslag.FinnesIOrdbok
                         : _hovedvinduet.finnesInyOrdboksModul(verdiSomSjekkes, DictionaryID.DICT_ID_CAPP_TY_NO);
                     break;
-                case ORDLISTEID.BMB:
+                case ORDLISTEID.BOKMAAL:
                     knappSlaaOpp.Enabled = _hovedvinduet.finnesInyOrdboksModul(verdiSomSjekkes,
                         DictionaryID.DICT_ID_GRORDBOKA) ||
                                            _hovedvinduet.finnesInyOrdboksModul(verdiSomSjekkes,
                                                DictionaryID.DICT_ID_CAPP_NB);
                     break;
-                case ORDLISTEID.LingApp_Doc_EN:
+                case ORDLISTEID.OXFORD:
                     knappSlaaOpp.Enabled = _hovedvinduet.finnesInyOrdboksModul(verdiSomSjekkes,
                         DictionaryID.DICT_ID_CAPP_ENG_NO);
                     break;
-                case ORDLISTEID.LingApp_Doc_ES:
+                case ORDLISTEID.ESPANYOL:
                     knappSlaaOpp.Enabled = _hovedvinduet.finnesInyOrdboksModul(verdiSomSjekkes,
                         DictionaryID.DICT_ID_CAPP_ES_NO);
                     break;
-                case ORDLISTEID.LingApp_Doc_FR:
+                case ORDLISTEID.FRENCH:
                     knappSlaaOpp.Enabled = _hovedvinduet.finnesInyOrdboksModul(verdiSomSjekkes,
                         DictionaryID.DICT_ID_CAPP_FR_NO);
                     break;
-                case ORDLISTEID.NNB:
+                case ORDLISTEID.NYNORSK:
                     knappSlaaOpp.Enabled = _hovedvinduet.finnesInyOrdboksModul(verdiSomSjekkes, DictionaryID.DICT_ID_NN);
                     break;
                 default:
@@ -943,12 +943,12 @@ namespace ElsaNia.Windows
                 else
                 {
                     // Item 0 uses hotkey type 6 and item 9 uses type 15.
-                    var enHurtigtasttype = (Brukerinnstillinger.enumHurtigtasttyper) (6 + e.Index); //HK_AVSTENGT = 0;
+                    var enHurtigtasttype = (Brukerinnstillinger.enumHurtigtasttyper) (6 + e.Index); //INGEN_HURTIGTAST = 0;
                     Brukerinnstillinger.enumHurtigtastkoder enHurtigtastkode =
                         _brukerinnstillinger.hentHurtigtastvalg(enHurtigtasttype);
                     string sHurtigtastnavn = Brukerinnstillinger.hentTasteNavn(enHurtigtastkode);
                     // Legger evt. modifikator på forslaget til hvilket utseende bakgrunnsteksten skal ha
-                    if (enHurtigtastkode != Brukerinnstillinger.enumHurtigtastkoder.HK_AVSTENGT)
+                    if (enHurtigtastkode != Brukerinnstillinger.enumHurtigtastkoder.INGEN_HURTIGTAST)
                     {
                         if (_brukerinnstillinger.hentAltvalg(enHurtigtasttype))
                         {
@@ -1167,7 +1167,7 @@ namespace ElsaNia.Windows
             {
                 switch (hurtigtasttype)
                 {
-                    case Brukerinnstillinger.enumHurtigtasttyper.HK_OPP:
+                    case Brukerinnstillinger.enumHurtigtasttyper.VELG_FORRIGE:
                         // When nothing is selected, the first Up or Down only selects item 0.
                         if (!settFoerstevalg())
                         {
@@ -1177,7 +1177,7 @@ namespace ElsaNia.Windows
                             }
                         }
                         break;
-                    case Brukerinnstillinger.enumHurtigtasttyper.HK_NED:
+                    case Brukerinnstillinger.enumHurtigtasttyper.VELG_NESTE:
                         if (!settFoerstevalg())
                         {
                             if (listeForslagsord.SelectedIndex < listeForslagsord.Items.Count - 1)
@@ -1186,17 +1186,17 @@ namespace ElsaNia.Windows
                             }
                         }
                         break;
-                    case Brukerinnstillinger.enumHurtigtasttyper.HK_SETT_INN:
+                    case Brukerinnstillinger.enumHurtigtasttyper.SETT_INN:
                         knappSettInn_Click(null, null);
                         break;
-                    case Brukerinnstillinger.enumHurtigtasttyper.HK_LES_OPP_TEKST:
+                    case Brukerinnstillinger.enumHurtigtasttyper.UTTAL_ORD:
                         knappLesOpp_Click(null, null);
                         break;
-                    case Brukerinnstillinger.enumHurtigtasttyper.HK_SLAA_OPP_ORD:
+                    case Brukerinnstillinger.enumHurtigtasttyper.VIS_ORDBOK:
                         knappSlaaOpp_Click(null, null);
                         break;
                     // This window takes no action for this hotkey.
-                    case Brukerinnstillinger.enumHurtigtasttyper.HK_SKJUL_VINDUER:
+                    case Brukerinnstillinger.enumHurtigtasttyper.VIS_KONTROLLPANEL:
                         break;
                     default:
                         // Sjekker om det er et korrekt hurtigtalltegn som er innlendt:
@@ -1236,8 +1236,8 @@ namespace ElsaNia.Windows
 
             gjeldendeResultat = enSubliste.Resultatliste[0];
             ORDLISTEID ordliste = gjeldendeResultat.getWordlist();
-            // A UserHKList result is skipped in favour of the second result when one exists.
-            if ((ordliste == ORDLISTEID.UserHKList) && (enSubliste.Resultatliste.Count > 1))
+            // A USER_WORDLIST result is skipped in favour of the second result when one exists.
+            if ((ordliste == ORDLISTEID.USER_WORDLIST) && (enSubliste.Resultatliste.Count > 1))
             {
                 gjeldendeResultat = enSubliste.Resultatliste[1];
             }
@@ -1575,9 +1575,9 @@ namespace ElsaNia.Windows
                     {
                         VisElaborering = true; //Vil vise elaborering
                         Elaboreringsstreng = elaboreringstekst;
-                        // For LingSmart_Spell, the leading "Falls Hauptwort" in the note is
+                        // For LingdysTysk, the leading "Falls Hauptwort" in the note is
                         // replaced with "Som substantiv".
-                        if (Produktfabrikk.gjeldendeProdukttype == Produkttype.LingSmart_Spell)
+                        if (Produktfabrikk.gjeldendeProdukttype == Produkttype.LingdysTysk)
                         {
                             if (Elaboreringsstreng.StartsWith("Falls Hauptwort"))
                             {

@@ -53,7 +53,7 @@ namespace ElsaNia.Windows
         /// </summary>
         private event LesOppInnholdsEventHandler lesOppInnholdsevent;
 
-        private ORDLISTEID _gjeldendeOrdlisteID = ORDLISTEID.NULL;
+        private ORDLISTEID _gjeldendeOrdlisteID = ORDLISTEID.UNKNOWN;
         /// <summary>
         /// One timer guards both buttons and onReadingStop. A click or stop notification is ignored
         /// unless hasTimeElapsed reports that the interval since the last start() has passed.

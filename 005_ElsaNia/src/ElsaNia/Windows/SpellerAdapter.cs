@@ -40,7 +40,7 @@ namespace ElsaNia.Windows
             word = product.PrepareStringForSpellCheck(word);
             SpellChecker.VerificationState verificationState = spellChecker.verifyWord
                 ((ORDLISTEID) wordListId, word);
-            if (verificationState == SpellChecker.VerificationState.VERIFIED)
+            if (verificationState == SpellChecker.VerificationState.VERIFIED_CORRECT_CAPITALIZATION)
             {
                 return Ixrarel.SpellerServer.API.VerificationState.Verified;
             }
@@ -54,7 +54,7 @@ namespace ElsaNia.Windows
             // Ignored.
             switch (verificationState)
             {
-                case SpellChecker.VerificationState.VERIFIED:
+                case SpellChecker.VerificationState.VERIFIED_CORRECT_CAPITALIZATION:
                     return Ixrarel.SpellerServer.API.VerificationState.Verified;
                 case SpellChecker.VerificationState.NOT_VERIFIED:
                     return Ixrarel.SpellerServer.API.VerificationState.NotVerified;
