@@ -1,6 +1,8 @@
 #!/bin/bash
 # Builds every part, the stand-ins and the tests (ElsaNia.sln), then runs the tests under Mono
-# (under Xvfb when no display is set). Prints "N passed, N failed" last; exits non-zero on a
+# (under Xvfb when no display is set). The tests that start a whole program (the main window,
+# linglyder) run in a process of their own each, since Application.Exit ends every message loop
+# of its process; the rest run together. Prints "N passed, N failed" last; exits non-zero on a
 # build error or a failed test.
 set -o pipefail
 cd "$(dirname "$0")"
@@ -9,18 +11,25 @@ runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.co
 export MONO_IOMAP=all
 # Mono's file-backed registry, for the tests in a folder of their own
 export MONO_REGISTRY_PATH="$PWD/tests/bin/registry"
-run=(mono "$runner" tests/bin/ElsaNia.Tests.dll -noappdomain -parallel none -xml tests/bin/results.xml)
-if [ -z "$DISPLAY" ]; then run=(xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}"); fi
-"${run[@]}"
-rc=$?
-if [ -f tests/bin/results.xml ]; then
-  python3 - tests/bin/results.xml <<'PY'
+egne="ElsaNia.Tests.App ElsaNia.Tests.Linglyder"
+utvalg=("$(for n in $egne; do printf -- '-nonamespace %s ' "$n"; done)")
+for n in $egne; do utvalg+=("-namespace $n"); done
+rc=0; i=0
+rm -f tests/bin/results-*.xml
+for filter in "${utvalg[@]}"; do
+  i=$((i + 1))
+  run=(mono "$runner" tests/bin/ElsaNia.Tests.dll -noappdomain -parallel none $filter -xml tests/bin/results-$i.xml)
+  if [ -z "$DISPLAY" ]; then run=(xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}"); fi
+  "${run[@]}" || rc=1
+  [ -f tests/bin/results-$i.xml ] || { echo "test run $i ended without results"; rc=1; }
+done
+python3 - tests/bin/results-*.xml <<'PY'
 import sys, xml.etree.ElementTree as ET
-a = ET.parse(sys.argv[1]).getroot().find('assembly')
-t, f, e = int(a.get('total')), int(a.get('failed')), int(a.get('errors', 0))
-print(f"{t - f - int(a.get('skipped'))} passed, {f + e} failed")
+p = f = 0
+for fil in sys.argv[1:]:
+    for a in ET.parse(fil).getroot().iter('assembly'):
+        f += int(a.get('failed')) + int(a.get('errors', 0))
+        p += int(a.get('passed'))
+print(f"{p} passed, {f} failed")
 PY
-else
-  echo "0 passed, 1 failed"; rc=1
-fi
 exit $rc

@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ElsaNia.Innstillinger;
+using ElsaNia.Stavekontroll;
+using ElsaNia.Windows;
+using ElsaniaApp;
+using Xunit;
+using M = ElsaNia.Tests.App.Hovedvindumiljoe;
+
+namespace ElsaNia.Tests.App
+{
+    /// <summary>
+    /// The main window's jobs (issue 8 job 6, issue 9), through the window as the start builds it
+    /// and the 010 contracts spoken by the stand-in add-in. Run in name order: the last one quits.
+    /// </summary>
+    [TestCaseOrderer("ElsaNia.Tests.App.AlfabetiskRekkefoelge", "ElsaNia.Tests")]
+    public class HovedvinduTests
+    {
+        public HovedvinduTests()
+        {
+            M.Start();
+        }
+
+        [Fact]
+        public void J1_PrediksjonFraAddinenListesEtterFrekvensOgValgtOrdNaarAddinen()
+        {
+            M.TilAddin("prediksjon 10 hu");
+            string[] forslag = M.Forslag();
+            Assert.True(forslag.Length > 1, string.Join(",", forslag));
+            Assert.All(forslag, f => Assert.StartsWith("hu", f));
+            int[] frekvenser = M.Forslagslister().Select(f => f.Resultatliste[0].EndWordFrequency).ToArray();
+            Assert.Equal(frekvenser.OrderByDescending(f => f), frekvenser);
+
+            M.Velg(1);
+            M.Kall(M.Forslagsvindu, "listeForslagsord_DoubleClick", null, EventArgs.Empty);
+            Assert.Equal("settInnOrd\t" + forslag[1] + "\tFalse\t1", M.FraAddin("settInnOrd"));
+            M.Velg(0);
+            M.Kall(M.Forslagsvindu, "knappSettInn_Click", null, EventArgs.Empty);
+            Assert.Equal("settInnOrd\t" + forslag[0] + "\tFalse\t1", M.FraAddin("settInnOrd"));
+
+            M.TilAddin("prediksjon 10 bi");
+            string[] andre = M.Forslag();
+            Assert.All(andre, f => Assert.StartsWith("bi", f));
+            M.Hurtigtast(Brukerinnstillinger.enumHurtigtasttyper.DIREKTE_INNSETT_2);
+            Assert.Equal("settInnOrd\t" + andre[1] + "\tFalse\t1", M.FraAddin("settInnOrd"));
+
+            // An empty prefix is no error for the add-in.
+            M.TilAddin("prediksjon 10");
+        }
+
+        [Fact]
+        public void J2_FeilstavaOrdFraAddinenGirForslagOgValgtForslagNaarAddinen()
+        {
+            M.TilAddin("stavekontroll 10 hsu");
+            Assert.Contains("hus", M.Forslag());
+            M.Velg(Array.IndexOf(M.Forslag(), "hus"));
+            M.Hurtigtast(Brukerinnstillinger.enumHurtigtasttyper.SETT_INN);
+            Assert.Equal("settInnOrd\thus\tFalse\t1", M.FraAddin("settInnOrd"));
+
+            M.TilAddin("stavekontroll 10 Bill");
+            Assert.Contains("Bil", M.Forslag());
+
+            M.TilAddin("stavekontroll 10 xqzvwk");
+            Assert.Empty(M.Forslag());
+        }
+
+        [Fact]
+        public void J3_ForslagLesesOppOgStoppesOgMarkeringenFaarOrdposisjonene()
+        {
+            var hendelser = new List<string>();
+            var slutt = new ManualResetEvent(false);
+            M.Hovedvindu.opplesingStarterEvent += () => { lock (hendelser) hendelser.Add("start"); };
+            M.Hovedvindu.opplesingAvsluttaEvent += () => { lock (hendelser) hendelser.Add("slutt"); slutt.Set(); };
+
+            var posisjoner = new List<int>();
+            M.UI(() => M.Hovedvindu.lesOppTekstFraVindu("Jeg leser denne teksten.", 100, ORDLISTEID.BOKMAAL, false,
+                (vindu, posisjon, lengde) => { lock (posisjoner) posisjoner.Add(posisjon); }, IntPtr.Zero));
+            Assert.True(slutt.WaitOne(30000));
+            lock (posisjoner)
+            {
+                // Offsets in the document: the text starts at 100 and is 24 characters long.
+                Assert.Equal(100, posisjoner[0]);
+                Assert.All(posisjoner, p => Assert.InRange(p, 100, 123));
+                Assert.True(posisjoner.Count >= 4, string.Join(",", posisjoner));
+            }
+
+            slutt.Reset();
+            M.TilAddin("prediksjon 10 hu");
+            M.Velg(0);
+            M.Kall(M.Forslagsvindu, "knappLesOpp_Click", null, EventArgs.Empty);
+            M.Kall(M.Forslagsvindu, "stopReadingButton_Click", null, EventArgs.Empty);
+            Assert.True(slutt.WaitOne(20000));
+            lock (hendelser)
+            {
+                Assert.Equal(new[] { "start", "slutt", "start" }, hendelser.Take(3));
+                Assert.Equal("slutt", hendelser.Last());
+            }
+        }
+
+        [Fact]
+        public void J4_KontrollpaneletsEndringerFoelgesAvNesteOppslagOgLagres()
+        {
+            M.Kall(M.Forslagsvindu, "knappVisInnstillinger_Click", null, EventArgs.Empty);
+            ElsaniaApp.Kontrollpanel kontrollpanel = M.ApentVindu<ElsaniaApp.Kontrollpanel>();
+            M.UI(() => kontrollpanel.Hide());
+            M.UI(() => M.Menyvalg("menyKontrollpanel").PerformClick());
+            Assert.Same(kontrollpanel, M.ApentVindu<ElsaniaApp.Kontrollpanel>());
+
+            Brukerinnstillinger innstillinger = M.Hovedvindu.brukerinnstillinger;
+            M.UI(() => innstillinger.MaksAntallForslag = 2);
+            M.TilAddin("prediksjon 10 hu");
+            Assert.Equal(2, M.Forslag().Length);
+            M.UI(() => innstillinger.Stavekontrollstrategi = SpellerStrategy.ONLY_BASIS);
+            Assert.Equal(SpellerStrategy.ONLY_BASIS, M.Felt<ElsaNia.Settings>(M.Hovedvindu, "_stavekontrollinnstillinger").SpellerStrategy);
+
+            string fil = File.ReadAllText(Systeminnstillinger.hentSysteminnstillinger(M.Produkt.Basisproduktnavn, M.Produkt.Standardspraak, M.Produkt.hentKulturinfoID()).Brukerinnstillingsfil);
+            Assert.Contains("<MaksAntallForslag>2</MaksAntallForslag>", fil);
+            Assert.Contains("<Stavekontrollstrategi>ONLY_BASIS</Stavekontrollstrategi>", fil);
+
+            M.UI(() => innstillinger.Hastighet = 70);
+            Assert.EndsWith("\t70", M.FraAddin("oppdaterTalesynteseinnstillinger"));
+
+            M.UI(() => M.Felt<UserWordExecuter>(kontrollpanel, "_brukerord").addUserWord("hurlumhei"));
+            M.UI(() => innstillinger.MaksAntallForslag = 10);
+            M.TilAddin("prediksjon 10 hurl");
+            Assert.Contains("hurlumhei", M.Forslag());
+            M.UI(() => kontrollpanel.Close());
+        }
+
+        [Fact]
+        public void J5_OmboksenOgLoggvisningenViserProduktLisensOgLogg()
+        {
+            ElsaNiaUtilities.Log.StartLogging();
+            ElsaNiaUtilities.Log.Write("Hovedvindutest skriver i loggen");
+            M.Hovedvindu.BeginInvoke((MethodInvoker) (() => M.Menyvalg("menyOmElsaNia").PerformClick()));
+            Form omElsaNia = M.ApentVindu<Form>(f => f.GetType().Name == "OmElsaNia");
+            Assert.Contains("Kari Nordmann", M.UI(() => M.Felt<Label>(omElsaNia, "labelLicenseName").Text));
+            Assert.Contains("ABCD-1234", M.UI(() => M.Felt<Label>(omElsaNia, "labelLicenseKey").Text));
+            Assert.Contains(OSInfo.finnProdukttype(), M.UI(() => M.Felt<Label>(omElsaNia, "etikettOS").Text));
+            M.UI(() => omElsaNia.Close());
+
+            M.UI(() => M.Menyvalg("menyLogg").PerformClick());
+            Loggvisningsform logg = M.ApentVindu<Loggvisningsform>();
+            string tekst = M.UI(() => M.Felt<TextBox>(logg, "tekstboksLoggfil").Text);
+            Assert.StartsWith("LingDys ", tekst);
+            Assert.Contains("Hovedvindutest skriver i loggen", tekst);
+            M.UI(() => logg.Close());
+        }
+
+        [Fact]
+        public void J6_WordsStavekontrollSvaresAvHovedvinduetsSpellerServer()
+        {
+            // Word's speller DLL sends its window message from the thread that owns the window.
+            var dll = M.UI(() => new Mssp3Speller.SpellerDll(ElsaNiaProduktstyring.ProductManager.getMMapFileName("LingDys"),
+                ElsaNiaProduktstyring.ProductManager.GetSpellerExtensionMutexName("LingDys")));
+            Func<string, string> verifiser = ord => M.UI(() => dll.Verify(10, ord));
+            Assert.Equal("Verified", verifiser("hus"));
+            Assert.Equal("Verified", verifiser("Hus"));
+            Assert.Equal("Ignored", verifiser("hUS"));
+            Assert.Equal("NotVerified", verifiser("hsu"));
+            Assert.Contains("hus", M.UI(() => dll.Suggest(10, "hsu")));
+
+            Assert.Equal("NotVerified", verifiser("snurrebass"));
+            M.UI(() => dll.AddUserWord("snurrebass"));
+            Assert.Equal("Verified", verifiser("snurrebass"));
+            M.UI(() => dll.AddSessionWord("Gnomvik"));
+            Assert.Equal("Verified", verifiser("gnomvik"));
+            M.UI(() => dll.ResetSessionWords());
+            Assert.Equal("NotVerified", verifiser("gnomvik"));
+            M.UI(() => dll.AddSessionReplacement("hsu", "hus"));
+            Assert.Equal("hus", M.UI(() => dll.GetSessionReplacement("hsu")));
+            dll.Dispose();
+        }
+
+        [Fact]
+        public void J9_OppstartViserSplashTrauikonOgForslagsvinduOgAvsluttStopperMeldingsloekka()
+        {
+            Assert.True(M.SplashVist);
+            // The progress bar as LingDys lays it out.
+            Assert.Equal(new System.Drawing.Size(506, 15), M.Framdriftsbjelke);
+            Assert.True(M.UI(() => M.Felt<NotifyIcon>(M.Hovedvindu, "_trauikon").Visible), "trau");
+            Assert.True(M.UI(() => M.Forslagsvindu.Visible), "forslagsvindu");
+
+            M.UI(() => M.Menyvalg("menyAvslutt").PerformClick());
+            Assert.True(M.Vindustraad.Join(10000), "meldingsloekka");
+            M.AvsluttAddin();
+        }
+    }
+}
