@@ -11,6 +11,7 @@ runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.co
 export MONO_IOMAP=all
 # Mono's file-backed registry, for the tests in a folder of their own
 export MONO_REGISTRY_PATH="$PWD/tests/bin/registry"
+rm -rf "$MONO_REGISTRY_PATH"
 egne="ElsaNia.Tests.App ElsaNia.Tests.Linglyder"
 utvalg=("$(for n in $egne; do printf -- '-nonamespace %s ' "$n"; done)")
 for n in $egne; do utvalg+=("-namespace $n"); done

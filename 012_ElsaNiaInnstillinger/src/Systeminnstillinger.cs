@@ -263,6 +263,11 @@ namespace ElsaNia.Innstillinger
 
         public string Lisenskode { get; set; }
 
+        /// <summary>
+        /// The address UpdateChecker asks for a newer version; the maker's server unless the file names another.
+        /// </summary>
+        public string Oppdateringsadresse { get; set; } = "https://download.example/update";
+
         [IgnoreresForEksportAttribute]
         public bool IngenOpplesingsmerking { get; set; }
 

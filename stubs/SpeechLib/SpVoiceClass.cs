@@ -225,7 +225,9 @@ namespace SpeechLib
                 {
                     break;
                 }
-                if (e.type == espeakEVENT_WORD)
+                // After a long text espeak can end the next one with an empty word at position 0,
+                // which SAPI never reports.
+                if (e.type == espeakEVENT_WORD && e.length > 0)
                 {
                     // espeak counts characters from 1, SAPI from 0.
                     _ord.Add(new int[] { e.text_position - 1, e.length, e.audio_position });

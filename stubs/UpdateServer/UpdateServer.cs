@@ -20,7 +20,7 @@ namespace UpdateServer
         public Oppdateringstjener(int port, Version sisteVersjon)
         {
             _sisteVersjon = sisteVersjon;
-            _adresse = "http://localhost:" + port + "/";
+            _adresse = "http://127.0.0.1:" + port + "/";
             _lytter.Prefixes.Add(_adresse);
             _lytter.Start();
             new Thread(betjen) { IsBackground = true }.Start();

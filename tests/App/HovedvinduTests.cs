@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ElsaNia.Innstillinger;
@@ -14,7 +15,7 @@ using M = ElsaNia.Tests.App.Hovedvindumiljoe;
 namespace ElsaNia.Tests.App
 {
     /// <summary>
-    /// The main window's jobs (issue 8 job 6, issue 9), through the window as the start builds it
+    /// The main window's jobs (issue 8 job 6, issues 9 and 10), through the window as the start builds it
     /// and the 010 contracts spoken by the stand-in add-in. Run in name order: the last one quits.
     /// </summary>
     [TestCaseOrderer("ElsaNia.Tests.App.AlfabetiskRekkefoelge", "ElsaNia.Tests")]
@@ -174,6 +175,92 @@ namespace ElsaNia.Tests.App
             M.UI(() => dll.AddSessionReplacement("hsu", "hus"));
             Assert.Equal("hus", M.UI(() => dll.GetSessionReplacement("hsu")));
             dll.Dispose();
+        }
+
+        [Fact]
+        public void J7_OrdbokensSoekefeltListerOppslagsordOgValgtOrdVisesOgSettesInnFraOppslaget()
+        {
+            ElsaNiaHovedvindu fransk = M.StartFransk();
+            Forslagsvindu forslagsvindu = M.Felt<Forslagsvindu>(fransk, "_forslagsvindu");
+            Func<Func<object>, object> ui = f => fransk.Invoke(f);
+            Func<string, string[]> skriv = tekst => (string[]) ui(() =>
+            {
+                M.Felt<TextBox>(forslagsvindu, "soekefelt").Text = "";
+                forslagsvindu.GetType().GetMethod("soekefelt_PreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(forslagsvindu, new object[] { null, new PreviewKeyDownEventArgs(Keys.B) });
+                M.Felt<TextBox>(forslagsvindu, "soekefelt").Text = tekst;
+                Oppslagsforslagform oppslagsforslag = M.Felt<Oppslagsforslagform>(forslagsvindu, "_oppslagsforslagForm");
+                return oppslagsforslag.Visible ? M.Felt<ListBox>(oppslagsforslag, "oppslagsforslagboks").Items.Cast<string>().ToArray() : new string[0];
+            });
+            Assert.Equal(new[] { "bok", "bord" }, skriv("bo"));
+            Assert.Equal(new[] { "hus", "huske" }, skriv("hus"));
+
+            // Choosing a suggestion fills the search field; its lookup shows the entry.
+            ui(() =>
+            {
+                ListBox liste = M.Felt<ListBox>(M.Felt<Oppslagsforslagform>(forslagsvindu, "_oppslagsforslagForm"), "oppslagsforslagboks");
+                liste.SelectedIndex = 0;
+                typeof(Oppslagsforslagform).GetMethod("velgGjeldendeForslag", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(liste.Parent, null);
+                typeof(Forslagsvindu).GetMethod("knappSoek_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forslagsvindu, new object[] { null, EventArgs.Empty });
+                return null;
+            });
+            Ordboksframvisningsform ordbok = M.Felt<Ordboksframvisningsform>(fransk, "_ordboksvindu");
+            Assert.Equal("hus", ui(() => ordbok.Visible ? M.Felt<ToolStripItem>(ordbok, "toolStripOppslagsord").Text : null));
+
+            // The entry's insert link, as the browser reports its click, reaches the add-in.
+            ui(() =>
+            {
+                Control innhold = M.Felt<Control>(ordbok, "_ordboksinnholdControl");
+                innhold.GetType().GetMethod("htmlOrdboksinnhold_Navigating", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(innhold, new object[] { null, new WebBrowserNavigatingEventArgs(new Uri("insert:maison"), "") });
+                return null;
+            });
+            Assert.Equal("settInnOrdboksord\tmaison", M.FraAddin("settInnOrdboksord"));
+
+            // The other direction finds its entry; a word no dictionary has is reported as not found.
+            Assert.True((bool) ui(() => fransk.slaaOppInyOrdboksModul(ORDLISTEID.FRENCH, "voiture")));
+            Assert.Equal("voiture", ui(() => M.Felt<ToolStripItem>(ordbok, "toolStripOppslagsord").Text));
+            Assert.False((bool) ui(() => fransk.slaaOppInyOrdboksModul(ORDLISTEID.FRENCH, "xqzvwk")));
+            Assert.Empty(skriv("xq"));
+        }
+
+        [Fact]
+        public void J8_OppdateringssjekkenViserNyVersjonIngenNyVersjonOgNettverksfeil()
+        {
+            Systeminnstillinger innst = Systeminnstillinger.hentSysteminnstillinger(M.Produkt.Basisproduktnavn, M.Produkt.Standardspraak, M.Produkt.hentKulturinfoID());
+            Version versjon = M.Hovedvindu.applikasjonen.GetType().Assembly.GetName().Version;
+            Func<string> sjekk = () =>
+            {
+                M.Hovedvindu.BeginInvoke((MethodInvoker) (() => M.Menyvalg("menyOppdatering").PerformClick()));
+                Form melding = M.ApentVindu<Form>(f => f.GetType().Name == "MessageBoxForm" || f is Oppdateringsform);
+                // Mono's WebBrowser has no engine to give the page back; the form keeps the download address.
+                string tekst = M.UI(() => melding.Text + ": " + M.Felt<string>(melding, melding is Oppdateringsform ? "_downloadUrl" : "msgbox_text"));
+                M.UI(() => melding.Close());
+                return tekst;
+            };
+            using (var tjener = new UpdateServer.Oppdateringstjener(ledigPort(), new Version(versjon.Major + 1, 0, 0, 0)))
+            {
+                innst.Oppdateringsadresse = tjener.Oppdateringsadresse;
+                Assert.Equal("Ny versjon av " + M.Produkt.KorrektProduktnavn + " er tilgjengelig: " + tjener.Oppdateringsadresse.Replace("update", "download/LingDys"), sjekk());
+            }
+            using (var tjener = new UpdateServer.Oppdateringstjener(ledigPort(), versjon))
+            {
+                innst.Oppdateringsadresse = tjener.Oppdateringsadresse;
+                Assert.Equal(ElsaNiaLokalisering.Lokalisering.Melding("TITTEL_INGEN_NY_VERSJON_TILGJENGELIG", "LingDys", M.Produkt.hentKulturinfoID()) + ": "
+                    + ElsaNiaLokalisering.Lokalisering.Melding("INGEN_NY_VERSJON_TILGJENGELIG", "LingDys", M.Produkt.hentKulturinfoID()), sjekk());
+            }
+            // No server listens: the network error is shown, and nothing else.
+            innst.Oppdateringsadresse = "http://127.0.0.1:" + ledigPort() + "/update";
+            Assert.StartsWith("Error: ", sjekk());
+        }
+
+        private static int ledigPort()
+        {
+            var lytter = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            lytter.Start();
+            int port = ((System.Net.IPEndPoint) lytter.LocalEndpoint).Port;
+            lytter.Stop();
+            return port;
         }
 
         [Fact]

@@ -69,19 +69,43 @@ namespace ElsaNia.Tests.App
             File.Delete(innstillinger.Brukerinnstillingsfil);
             File.Delete(innstillinger.BrukerordFil);
 
-            var start = new ProcessStartInfo("mono", "\"" + katalog + "Addin.exe\" LingDys")
+            _addin = startAddin(katalog, "LingDys");
+            Hovedvindu = lagHovedvindu(produkt, out Vindustraad);
+            Forslagsvindu = Felt<Forslagsvindu>(Hovedvindu, "_forslagsvindu");
+            // The splash shows until its timer hides it about half a second after the start.
+            for (DateTime frist = DateTime.Now.AddSeconds(3); DateTime.Now < frist && !SplashVist; Thread.Sleep(20))
+            {
+                Form splash = (Form) typeof(Splashform).GetField("_splashformen", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                if (splash != null && splash.Visible)
+                {
+                    SplashVist = true;
+                    ElsaNiaApp.Framdriftsbjelke bjelke = Felt<ElsaNiaApp.Framdriftsbjelke>(splash, "framdriftsbjelke");
+                    Framdriftsbjelke = bjelke.Visible ? bjelke.Size : System.Drawing.Size.Empty;
+                }
+            }
+        }
+
+        /// <summary>The stand-in add-in for the product, its lines read into the same list.</summary>
+        private static Process startAddin(string katalog, string produkttype)
+        {
+            var start = new ProcessStartInfo("mono", "\"" + katalog + "Addin.exe\" " + produkttype)
             {
                 UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true
             };
-            _addin = Process.Start(start);
-            _addin.OutputDataReceived += (s, e) => { if (e.Data != null) lock (_fraAddin) { _fraAddin.Add(e.Data); Monitor.PulseAll(_fraAddin); } };
-            _addin.BeginOutputReadLine();
+            Process addin = Process.Start(start);
+            addin.OutputDataReceived += (s, e) => { if (e.Data != null) lock (_fraAddin) { _fraAddin.Add(e.Data); Monitor.PulseAll(_fraAddin); } };
+            addin.BeginOutputReadLine();
             FraAddin("klar");
+            return addin;
+        }
 
+        /// <summary>The main window as EksekverHovedmetode builds it, on an STA thread of its own with its message loop.</summary>
+        private static ElsaNiaHovedvindu lagHovedvindu(LingITprodukt produkt, out Thread traad)
+        {
             Exception feil = null;
             var klar = new ManualResetEvent(false);
             ElsaNiaHovedvindu hovedvindu = null;
-            Vindustraad = new Thread(() =>
+            traad = new Thread(() =>
             {
                 try
                 {
@@ -100,25 +124,35 @@ namespace ElsaNia.Tests.App
                 if (feil == null)
                     Application.Run();
             });
-            Vindustraad.SetApartmentState(ApartmentState.STA);
-            Vindustraad.IsBackground = true;
-            Vindustraad.Start();
+            traad.SetApartmentState(ApartmentState.STA);
+            traad.IsBackground = true;
+            traad.Start();
             klar.WaitOne();
             if (feil != null)
                 throw feil;
-            Hovedvindu = hovedvindu;
-            Forslagsvindu = Felt<Forslagsvindu>(Hovedvindu, "_forslagsvindu");
-            // The splash shows until its timer hides it about half a second after the start.
-            for (DateTime frist = DateTime.Now.AddSeconds(3); DateTime.Now < frist && !SplashVist; Thread.Sleep(20))
-            {
-                Form splash = (Form) typeof(Splashform).GetField("_splashformen", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                if (splash != null && splash.Visible)
-                {
-                    SplashVist = true;
-                    ElsaNiaApp.Framdriftsbjelke bjelke = Felt<ElsaNiaApp.Framdriftsbjelke>(splash, "framdriftsbjelke");
-                    Framdriftsbjelke = bjelke.Visible ? bjelke.Size : System.Drawing.Size.Empty;
-                }
-            }
+            return hovedvindu;
+        }
+
+        /// <summary>
+        /// A LingdysFransk main window beside the LingDys one, with its own add-in (LingdysFransk.exe
+        /// is not in the test folder: the product is set as its class constructor sets it, and its
+        /// system settings as its settOppStandardOrdlistestier and "-s" write them).
+        /// </summary>
+        public static ElsaNiaHovedvindu StartFransk()
+        {
+            string katalog = Path.GetDirectoryName(typeof(Hovedvindumiljoe).Assembly.Location) + Path.DirectorySeparatorChar;
+            Produktfabrikk.gjeldendeProdukttype = Produkttype.LingdysFransk;
+            LingITprodukt produkt = LingDysFranskprodukt.SingletonLingDysFranskprodukt;
+            Systeminnstillinger.ignorerManglendeFiler = true;
+            Systeminnstillinger innstillinger = Systeminnstillinger.hentSysteminnstillinger(produkt.Basisproduktnavn, produkt.Standardspraak, produkt.hentKulturinfoID());
+            innstillinger.Ordlister = new[] { new Ordlisteinnstillinger { Ordlistefilnavn = katalog + "ordlistefr.dat", Ordlisteid = ORDLISTEID.FRENCH } };
+            innstillinger.Exefil = katalog + "LingDys.exe";
+            innstillinger.InnebygdeReglersFil = Path.GetFullPath(katalog + "../../002_LingdysFransk/data/innebygderegler.dat");
+            Systeminnstillinger.skrivTilFil(innstillinger, produkt);
+            Systeminnstillinger.ignorerManglendeFiler = false;
+            startAddin(katalog, "LingdysFransk");
+            Thread traad;
+            return lagHovedvindu(produkt, out traad);
         }
 
         private static T statiskFelt<T>(string navn)

@@ -97,7 +97,8 @@ namespace ElsaNiaApp
       string produkt_navn = produkt.Basisproduktnavn;
       string _version = System.Reflection.Assembly.GetAssembly(elsaNiaHovedvindu.applikasjonen.GetType()).GetName().Version.ToString();
 
-      string url = "https://download.example/update?p=" + produkt_navn + "&v=" + _version;
+      string url = ElsaNia.Innstillinger.Systeminnstillinger.hentSysteminnstillinger(produkt_navn, produkt.Standardspraak,
+        produkt.hentKulturinfoID()).Oppdateringsadresse + "?p=" + produkt_navn + "&v=" + _version;
 
       string xml = HttpGet(url);
       // An empty or failed response returns silently, without the "no new version" message.

@@ -217,12 +217,13 @@ namespace ElsaNia.Windows
             _ordboksinnholdControl.settTekst(tekst, oppslagsord, gjeldendeProdukttype);
             toolStripOppslagsord.Text = oppslagsord;
 
-            // The form is shown, given focus and brought to the foreground on every lookup. The
-            // method always returns true.
+            // The form is shown, given focus, restored and brought to the foreground on every
+            // lookup (through WinForms, which makes the same calls on Windows). The method always
+            // returns true.
             base.Show();
             _ordboksinnholdControl.Focus();
-            WindowsInterop.ShowWindow(Handle, 9);
-            WindowsInterop.SetForegroundWindow(Handle);
+            WindowState = FormWindowState.Normal;
+            Activate();
 
             return true;
         }
