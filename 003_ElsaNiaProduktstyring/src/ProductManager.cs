@@ -84,6 +84,8 @@ namespace ElsaNiaProduktstyring
             return createdNew;
         }
 
+        private static Mutex _communicationMutex;
+
         /// <summary>
         /// Sørger for at mutexen som brukes til kommunikasjon med staveutvidelsen finnes.
         /// </summary>
@@ -94,9 +96,8 @@ namespace ElsaNiaProduktstyring
             try
             {
                 bool createdNew;
-                // The handle is kept in no field, so the mutex can vanish once the handle is
-                // finalised; callers should not count on it lasting.
-                new Mutex(false, mutexName, out createdNew);
+                // The handle is kept, so the mutex lasts as long as the process.
+                _communicationMutex = new Mutex(false, mutexName, out createdNew);
             }
             catch (Exception e)
             {
