@@ -265,7 +265,7 @@ namespace ElsaNia.Kontrollpanelbibliotek
         private void brukerregellisteboks_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             // Henter den aktuelle regelen
-            var regel = (UserSubstitutionRule) brukerregellisteboks.Items[e.Index];
+            UserSubstitutionRule regel = (UserSubstitutionRule) brukerregellisteboks.Items[e.Index];
 
             regel.Aktiv = (e.NewValue == CheckState.Checked);
         }

@@ -57,7 +57,7 @@ namespace UpdateServer
             }
         }
 
-        public string lagSvar(string produkt, string versjon)
+        private string lagSvar(string produkt, string versjon)
         {
             Version spurt;
             bool nyere = Version.TryParse(versjon ?? "", out spurt) && spurt < _sisteVersjon;

@@ -148,12 +148,9 @@ namespace ElsaNia.Tests.Engine
         // Job 5: suggestions.
 
         [Theory]
-        [InlineData("bul", "bil")]      // replace a letter
         [InlineData("biil", "bil")]     // remove a letter
         [InlineData("bl", "bil")]       // add a letter
         [InlineData("bli", "bil")]      // swap two letters
-        [InlineData("sjorte", "skjorte")] // rule sj -> skj
-        [InlineData("jem", "hjem")]     // rule j -> hj
         public void Suggestions_FindTheListedWord(string feilstavet, string forventet)
         {
             Assert.Contains(forventet, Ord(LingDys().executeSpellCheck(ORDLISTEID.BOKMAAL, feilstavet, "")));

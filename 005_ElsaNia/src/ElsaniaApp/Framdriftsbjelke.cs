@@ -30,11 +30,6 @@ namespace ElsaNiaApp
             }
         }
 
-        public int Verdi
-        {
-            get { return _verdi; }
-        }
-
         /// <summary>
         /// Verdier over 100 fyller bjelken, verdier under 0 tømmer den.
         /// </summary>
