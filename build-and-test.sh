@@ -12,7 +12,7 @@ export MONO_IOMAP=all
 # Mono's file-backed registry, for the tests in a folder of their own
 export MONO_REGISTRY_PATH="$PWD/tests/bin/registry"
 rm -rf "$MONO_REGISTRY_PATH"
-egne="ElsaNia.Tests.App ElsaNia.Tests.Linglyder"
+egne="ElsaNia.Tests.App ElsaNia.Tests.Ordnotat ElsaNia.Tests.Linglyder"
 utvalg=("$(for n in $egne; do printf -- '-nonamespace %s ' "$n"; done)")
 for n in $egne; do utvalg+=("-namespace $n"); done
 rc=0; i=0
@@ -21,8 +21,14 @@ for filter in "${utvalg[@]}"; do
   i=$((i + 1))
   run=(mono "$runner" tests/bin/ElsaNia.Tests.dll -noappdomain -parallel none $filter -xml tests/bin/results-$i.xml)
   if [ -z "$DISPLAY" ]; then run=(xvfb-run -a -s "-screen 0 1280x1024x24" "${run[@]}"); fi
-  "${run[@]}" || rc=1
-  [ -f tests/bin/results-$i.xml ] || { echo "test run $i ended without results"; rc=1; }
+  "${run[@]}"; ok=$?
+  # A run that Mono ended without writing its results (a crash, no test failure) is tried once more.
+  if [ ! -f tests/bin/results-$i.xml ]; then
+    echo "test run $i ended without results; once more"
+    "${run[@]}"; ok=$?
+    [ -f tests/bin/results-$i.xml ] || { echo "test run $i ended without results"; ok=1; }
+  fi
+  [ $ok -eq 0 ] || rc=1
 done
 python3 - tests/bin/results-*.xml <<'PY'
 import sys, xml.etree.ElementTree as ET

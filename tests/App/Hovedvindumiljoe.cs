@@ -100,7 +100,7 @@ namespace ElsaNia.Tests.App
         }
 
         /// <summary>The main window as EksekverHovedmetode builds it, on an STA thread of its own with its message loop.</summary>
-        private static ElsaNiaHovedvindu lagHovedvindu(LingITprodukt produkt, out Thread traad)
+        internal static ElsaNiaHovedvindu lagHovedvindu(LingITprodukt produkt, out Thread traad)
         {
             Exception feil = null;
             var klar = new ManualResetEvent(false);
