@@ -158,9 +158,6 @@ namespace ElsaNia.Tests.Cli
             Process.Start("/bin/chmod", "+x " + Path.Combine(mappe, "unopkg")).WaitForExit();
             Environment.SetEnvironmentVariable("PATH", mappe + ":" + Environment.GetEnvironmentVariable("PATH"));
             string[] dller = { Programkjoering.Bin + "mssp3nb32.dll", Programkjoering.Bin + "mssp3no32.dll" };
-            string[] nyeDller = dller.Where(d => !File.Exists(d)).ToArray();
-            foreach (string dll in nyeDller)
-                File.WriteAllText(dll, "");
             try
             {
                 Assert.Empty(Programkjoering.Kjoer("LingDys.exe", false, "-e", "-o", "-d", "-q"));
@@ -176,8 +173,6 @@ namespace ElsaNia.Tests.Cli
             }
             finally
             {
-                foreach (string dll in nyeDller)
-                    File.Delete(dll);
                 if (Programkjoering.Registerverdi(OverrideNoekkel + "nb-NO", "DLL") != null)
                     Programkjoering.Kjoer("LingDys.exe", false, "-u", "-q");
             }

@@ -32,6 +32,7 @@ namespace ElsaNia.Tests.Settings
                 Systeminnstillinger.skrivTilFil(innst, p);
                 Systeminnstillinger.ignorerManglendeFiler = false;
                 Assert.Contains("<Lisensnavn>Kari Nordmann</Lisensnavn>", File.ReadAllText(sti));
+                Assert.Contains("<Oppdateringsadresse>https://download.example/update</Oppdateringsadresse>", File.ReadAllText(sti));
 
                 // The settings are cached per process, so the next start is played by a fresh domain.
                 AppDomain neste = AppDomain.CreateDomain("neste oppstart", null, new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(typeof(SysteminnstillingerTests).Assembly.Location) });

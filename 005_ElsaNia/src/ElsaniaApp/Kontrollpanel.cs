@@ -80,6 +80,25 @@ namespace ElsaniaApp
 			TopMost = true;
 			gjenopprettingsanimasjon();
 			Show();
+			endreBredde(UTVIDER);
+		}
+
+		/// <summary>
+		/// Widens the window towards StoersteBredde (or narrows it towards MinsteBredde) by
+		/// ENDRINGSMENGDE pixels a timer tick, so the tabs slide into view.
+		/// </summary>
+		private void endreBredde(bool utvid)
+		{
+			int maal = utvid ? StoersteBredde : MinsteBredde;
+			var tidtaker = new Timer { Interval = 10 };
+			tidtaker.Tick += delegate
+			{
+				int bredde = utvid ? Math.Min(Width + ENDRINGSMENGDE, maal) : Math.Max(Width - ENDRINGSMENGDE, maal);
+				Width = bredde;
+				if (bredde == maal)
+					tidtaker.Dispose();
+			};
+			tidtaker.Start();
 		}
 
 		private void settSkjermposisjon(Form forslagsvindu)
