@@ -36,17 +36,19 @@ namespace ElsaNia.Tests.App
             int[] frekvenser = M.Forslagslister().Select(f => f.Resultatliste[0].EndWordFrequency).ToArray();
             Assert.Equal(frekvenser.OrderByDescending(f => f), frekvenser);
 
-            M.Velg(1);
-            M.Kall(M.Forslagsvindu, "listeForslagsord_DoubleClick", null, EventArgs.Empty);
+            M.Dobbeltklikk(1);
             Assert.Equal("settInnOrd\t" + forslag[1] + "\tFalse\t1", M.FraAddin("settInnOrd"));
-            M.Velg(0);
-            M.Kall(M.Forslagsvindu, "knappSettInn_Click", null, EventArgs.Empty);
+            Assert.True(M.UI(() => M.Forslagsvindu.Visible));
+            M.Klikk(M.Liste, M.UI(() => M.Liste.GetItemRectangle(0)));
+            ToolStripButton settInn = M.Felt<ToolStripButton>(M.Forslagsvindu, "knappSettInn");
+            M.Klikk(M.UI(() => settInn.Owner), M.UI(() => settInn.Bounds));
             Assert.Equal("settInnOrd\t" + forslag[0] + "\tFalse\t1", M.FraAddin("settInnOrd"));
 
             M.TilAddin("prediksjon 10 bi");
             string[] andre = M.Forslag();
             Assert.All(andre, f => Assert.StartsWith("bi", f));
-            M.Hurtigtast(Brukerinnstillinger.enumHurtigtasttyper.DIREKTE_INNSETT_2);
+            // F3, the second word's hotkey, pressed with the mouse away from the app's windows.
+            M.Xdotool("mousemove 0 0 key F3");
             Assert.Equal("settInnOrd\t" + andre[1] + "\tFalse\t1", M.FraAddin("settInnOrd"));
 
             // An empty prefix is no error for the add-in.
@@ -58,8 +60,7 @@ namespace ElsaNia.Tests.App
         {
             M.TilAddin("stavekontroll 10 hsu");
             Assert.Contains("hus", M.Forslag());
-            M.Velg(Array.IndexOf(M.Forslag(), "hus"));
-            M.Hurtigtast(Brukerinnstillinger.enumHurtigtasttyper.SETT_INN);
+            M.Dobbeltklikk(Array.IndexOf(M.Forslag(), "hus"));
             Assert.Equal("settInnOrd\thus\tFalse\t1", M.FraAddin("settInnOrd"));
 
             M.TilAddin("stavekontroll 10 Bill");
@@ -105,8 +106,16 @@ namespace ElsaNia.Tests.App
         [Fact]
         public void J4_KontrollpaneletsEndringerFoelgesAvNesteOppslagOgLagres()
         {
-            M.Kall(M.Forslagsvindu, "knappVisInnstillinger_Click", null, EventArgs.Empty);
+            ToolStripItem innstillingsknapp = M.Felt<ToolStripItem>(M.Forslagsvindu, "knappVisInnstillinger");
+            M.Klikk(M.UI(() => innstillingsknapp.Owner), M.UI(() => innstillingsknapp.Bounds));
             ElsaniaApp.Kontrollpanel kontrollpanel = M.ApentVindu<ElsaniaApp.Kontrollpanel>();
+            // It opens widening until its tabs show in full.
+            TabControl faner = M.Felt<TabControl>(kontrollpanel, "hovedTab");
+            Func<bool> heleFaner = () => M.UI(() => kontrollpanel.ClientSize.Width >= faner.Right);
+            for (DateTime frist = DateTime.Now.AddSeconds(5); DateTime.Now < frist && !heleFaner(); Thread.Sleep(50))
+            {
+            }
+            Assert.True(heleFaner(), "kontrollpanelet er " + M.UI(() => kontrollpanel.Width) + " px bredt");
             M.UI(() => kontrollpanel.Hide());
             M.UI(() => M.Menyvalg("menyKontrollpanel").PerformClick());
             Assert.Same(kontrollpanel, M.ApentVindu<ElsaniaApp.Kontrollpanel>());
@@ -129,6 +138,14 @@ namespace ElsaNia.Tests.App
             M.UI(() => innstillinger.MaksAntallForslag = 10);
             M.TilAddin("prediksjon 10 hurl");
             Assert.Contains("hurlumhei", M.Forslag());
+
+            // Its own hotkey, set in it, brings the closed control panel back.
+            M.UI(() => innstillinger.settCtrlvalg(true, Brukerinnstillinger.enumHurtigtasttyper.VIS_KONTROLLPANEL));
+            M.UI(() => innstillinger.settHurtigtastvalg(Brukerinnstillinger.enumHurtigtastkoder.VK_K, Brukerinnstillinger.enumHurtigtasttyper.VIS_KONTROLLPANEL));
+            M.UI(() => kontrollpanel.Close());
+            Assert.False(M.UI(() => kontrollpanel.Visible));
+            M.Xdotool("key ctrl+k");
+            Assert.Same(kontrollpanel, M.ApentVindu<ElsaniaApp.Kontrollpanel>());
             M.UI(() => kontrollpanel.Close());
         }
 
@@ -150,6 +167,16 @@ namespace ElsaNia.Tests.App
             Assert.StartsWith("LingDys ", tekst);
             Assert.Contains("Hovedvindutest skriver i loggen", tekst);
             M.UI(() => logg.Close());
+        }
+
+        [Fact]
+        public void J6_F1IForslagsvinduetAapnerHjelpevinduet()
+        {
+            M.TilAddin("prediksjon 10 hu");
+            M.Klikk(M.Liste, M.UI(() => M.Liste.GetItemRectangle(0)));
+            M.Xdotool("key F1");
+            Form hjelp = M.ApentVindu<Form>(f => f.Controls.OfType<ElsaNia.Kontrollpanelbibliotek.Hjelpekontroll>().Any());
+            M.UI(() => hjelp.Close());
         }
 
         [Fact]

@@ -240,14 +240,28 @@ namespace ElsaNia.Tests.App
             UI(() => Liste.SelectedIndex = indeks);
         }
 
-        /// <summary>A hotkey as Windows delivers it to the main window (WM_HOTKEY, id = hotkey type).</summary>
-        public static void Hurtigtast(Brukerinnstillinger.enumHurtigtasttyper type)
+        /// <summary>Real keys and clicks on the display, as the user gives them (xdotool).</summary>
+        public static void Xdotool(string argumenter)
         {
-            UI(() =>
-            {
-                object[] argumenter = { Message.Create(Hovedvindu.Handle, 0x0312, new IntPtr((int) type), IntPtr.Zero) };
-                typeof(ElsaNiaHovedvindu).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Hovedvindu, argumenter);
-            });
+            using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", argumenter) { UseShellExecute = false }))
+                xdotool.WaitForExit();
+        }
+
+        /// <summary>
+        /// The mouse moved onto the middle of the area of the control, and clicked there the given number
+        /// of times, the button held down a moment as a hand holds it.
+        /// </summary>
+        public static void Klikk(Control kontroll, System.Drawing.Rectangle omraade, int antall = 1)
+        {
+            System.Drawing.Point punkt = UI(() => kontroll.PointToScreen(new System.Drawing.Point(omraade.X + omraade.Width / 2, omraade.Y + omraade.Height / 2)));
+            string klikk = string.Concat(Enumerable.Repeat(" mousedown 1 sleep 0.08 mouseup 1 sleep 0.08", antall));
+            Xdotool(string.Format("mousemove {0} {1} sleep 0.2{2}", punkt.X, punkt.Y, klikk));
+        }
+
+        /// <summary>A double-click on the suggestion at the index.</summary>
+        public static void Dobbeltklikk(int indeks)
+        {
+            Klikk(Liste, UI(() => Liste.GetItemRectangle(indeks)), 2);
         }
 
         public static ToolStripItem Menyvalg(string navn)

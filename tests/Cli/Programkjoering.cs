@@ -38,8 +38,14 @@ namespace ElsaNia.Tests.Cli
             });
             traad.SetApartmentState(ApartmentState.STA);
             traad.IsBackground = true;
+            // Started from a terminal, the program finds the keyboard focus in no window of its own
+            // process (this one has the other tests' windows): on the root window, then back to
+            // following the pointer (window 1, PointerRoot).
+            App.Hovedvindumiljoe.Xdotool("search --maxdepth 0 --name \"\" windowfocus %1");
             traad.Start();
-            Assert.True(traad.Join(TimeSpan.FromSeconds(60)), exe + " " + string.Join(" ", parametre) + " did not end within 60 s");
+            bool endte = traad.Join(TimeSpan.FromSeconds(60));
+            App.Hovedvindumiljoe.Xdotool("windowfocus 1");
+            Assert.True(endte, exe + " " + string.Join(" ", parametre) + " did not end within 60 s");
             AppDomain.Unload(domene);
             if (feil != null)
                 throw feil;

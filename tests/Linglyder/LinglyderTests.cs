@@ -17,17 +17,11 @@ namespace ElsaNia.Tests.Linglyder
     /// <summary>
     /// Runs linglyder's demo (Program's "-g" branch: Application.Run(new Linglyder())) on its own
     /// UI thread, with the SAPI voices in Mono's registry, a fresh config folder and the spoken
-    /// words written as WAV files. Keys come through the hook stand-in's keybd_event, called on
-    /// the UI thread where the hook calls back, as Windows delivers them.
+    /// words written as WAV files. Keys are typed on the display (xdotool), where the hook
+    /// stand-in sees them as it sees keys typed into any program.
     /// </summary>
     public class LinglyderTests : IDisposable
     {
-        private const byte VK_SHIFT = 0xA0;
-        private const byte VK_SPACE = 0x20;
-
-        [DllImport("libuser32hook.so")]
-        private static extern void keybd_event(byte vk, byte scan, uint flags, UIntPtr extraInfo);
-
         private readonly string _mappe = Path.Combine(Path.GetDirectoryName(typeof(LinglyderTests).Assembly.Location), "linglyder", Guid.NewGuid().ToString("N"));
         private readonly string _tidligereXdg = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
         private global::linglyder.Linglyder _app;
@@ -88,17 +82,8 @@ namespace ElsaNia.Tests.Linglyder
 
         private void skriv(string tekst)
         {
-            foreach (char c in tekst)
-            {
-                byte vk = c == ' ' ? VK_SPACE : (byte)char.ToUpper(c);
-                paaUi(delegate
-                {
-                    if (char.IsUpper(c)) keybd_event(VK_SHIFT, 0, 0, UIntPtr.Zero);
-                    keybd_event(vk, 0, 0, UIntPtr.Zero);
-                    keybd_event(vk, 0, 2, UIntPtr.Zero);
-                    if (char.IsUpper(c)) keybd_event(VK_SHIFT, 0, 2, UIntPtr.Zero);
-                });
-            }
+            // Typed with the pointer on the empty desktop, so that no window of the test takes the keys.
+            global::ElsaNia.Tests.App.Hovedvindumiljoe.Xdotool("mousemove 5 1000 type --delay 100 \"" + tekst + "\"");
         }
 
         private string sisteBokstavlyd()
@@ -160,17 +145,30 @@ namespace ElsaNia.Tests.Linglyder
             startDemo();
             ManualResetEvent ferdig = new ManualResetEvent(false);
             int ordlengde = 0;
-            global::linglyder.Linglyder.voice.Word += delegate (int s, object p, int pos, int lengde) { ordlengde = lengde; };
+            string stemme = null;
+            global::linglyder.Linglyder.voice.Word += delegate (int s, object p, int pos, int lengde) { ordlengde = lengde; stemme = global::linglyder.Linglyder.voice.Voice.GetDescription(0); };
             global::linglyder.Linglyder.voice.EndStream += delegate { ferdig.Set(); };
 
             skriv("Hei ");
-            Assert.EndsWith(Path.Combine("data", "voices", "Bente", "i.wav"), sisteBokstavlyd());
             Assert.True(ferdig.WaitOne(10000));
+            Assert.EndsWith(Path.Combine("data", "voices", "Bente", "i.wav"), sisteBokstavlyd());
             Assert.Equal(3, ordlengde);
             byte[] wav = File.ReadAllBytes(Directory.GetFiles(Path.Combine(_mappe, "lyd")).Single());
             Assert.True(wav.Length > 44 + 22050 / 10);
 
+            // The voice chosen in the settings reads the next word (the demo has one letter voice).
             klikkMeny("Innstillinger");
+            paaUi(delegate
+            {
+                SettingsForm innstillinger = Application.OpenForms.OfType<SettingsForm>().Single();
+                ((ComboBox)innstillinger.Controls["voiceComboBox"]).SelectedItem = "LingSpeak Arne (nynorsk)";
+            });
+            ferdig.Reset();
+            skriv("ja ");
+            Assert.True(ferdig.WaitOne(10000));
+            Assert.EndsWith(Path.Combine("data", "voices", "Bente", "a.wav"), sisteBokstavlyd());
+            Assert.Equal("LingSpeak Arne (nynorsk)", stemme);
+
             paaUi(delegate
             {
                 SettingsForm innstillinger = Application.OpenForms.OfType<SettingsForm>().Single();
@@ -178,9 +176,9 @@ namespace ElsaNia.Tests.Linglyder
                 innstillinger.readWordCheckBox.Checked = false;
             });
             ferdig.Reset();
-            skriv("ja ");
-            Assert.EndsWith("i.wav", sisteBokstavlyd());
+            skriv("nei ");
             Assert.False(ferdig.WaitOne(2000));
+            Assert.EndsWith("a.wav", sisteBokstavlyd());
         }
 
         [Fact]
