@@ -113,8 +113,8 @@ static unsigned vk_of(KeySym sym)
     if (sym >= XK_KP_0 && sym <= XK_KP_9) return 0x60 + (sym - XK_KP_0);
     for (unsigned i = 0; i < sizeof special_keys / sizeof special_keys[0]; i++)
         if (special_keys[i].sym == sym) return special_keys[i].vk;
-    if (sym >= 0x20 && sym <= 0xFF && VkKeyScanEx(sym, 0) != -1) return VkKeyScanEx(sym, 0) & 0xFF;
-    return 0;
+    short vk = sym >= 0x20 && sym <= 0xFF ? VkKeyScanEx(sym, 0) : -1;
+    return vk == -1 ? 0 : vk & 0xFF;
 }
 
 static KeySym sym_of(unsigned vk)
@@ -206,10 +206,10 @@ static void *read_events(void *unused)
             poll(&p, 1, 50);
         } else if (e.type == KeyPress) {
             hotkey_pressed(e.xkey.keycode, e.xkey.state);
-        } else if (vk_of(sym)) {
+        } else if (sym != NoSymbol) {
             struct key k = { vk_of(sym), key - 8, up };
             pthread_t t;
-            if (pthread_create(&t, NULL, deliver_key, &k) == 0) pthread_join(t, NULL);
+            if (k.vk && pthread_create(&t, NULL, deliver_key, &k) == 0) pthread_join(t, NULL);
         }
     }
     return NULL;
@@ -337,8 +337,9 @@ static void *foreground_window(int any_program)
     Window h = 0;
     pthread_mutex_lock(&lock);
     if (open_display()) {
-        h = toplevel(focused_window());
-        h = any_program || handle_of(h) != h ? handle_of(h) : 0;
+        Window top = toplevel(focused_window());
+        h = handle_of(top);
+        if (h == top && !any_program) h = 0;
     }
     pthread_mutex_unlock(&lock);
     return (void *)h;
