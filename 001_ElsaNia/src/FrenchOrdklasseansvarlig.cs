@@ -1272,6 +1272,7 @@ namespace ElsaNia
                 case POSOgBoeyningstagg.noun_masculine_plural_dem: return (int)Konstanter.POSTrekk.NOUN;
                 case POSOgBoeyningstagg.noun_proper_feminine_singular_dem: return (int)Konstanter.POSTrekk.NOUN;
                 case POSOgBoeyningstagg.noun_proper_masculine_singular_dem: return (int)Konstanter.POSTrekk.NOUN;
+                case POSOgBoeyningstagg.noun_masculine_singular_dem: return (int)Konstanter.POSTrekk.NOUN;
 
                 // Every tag that should have a word class needs its own case above. A new enum
                 // member without one silently becomes UDEF here and drops out of hentPOSInstanser.
