@@ -244,9 +244,9 @@ namespace ElsaNia {
 			}
 			nyttRotTegn.endreAbsoluttpeker(minnegruppe.komprimerMinne(nyMinnemanager));
 			this.minnemanageren = nyMinnemanager;
-			// The stored root address is the parameter, not the address written above. Callers
-			// must pass the address the new root actually has.
-			this.rottegnsadresse = managerensRottegnsadresse;
+			// The stored root address is the one the new root actually has: the address written
+			// above, or the parameter when a manager was passed in.
+			this.rottegnsadresse = ordautomatensRottegnsadresse;
 			this.prediksjonsautomatRTA = managerensPrediksjonsRTA;
 			this.prediksjonsautomatForNavnRTA = managerensPrediksjonsRTAForNavn;
 		} // komprimerMinnet()
