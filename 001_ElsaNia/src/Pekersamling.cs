@@ -419,9 +419,10 @@ namespace ElsaNia
             // so "Paris" does not remove "paris".
             if (Ordid.dekodeKapitalisering(ordreff.storeSmaaTegn, etOrd.ToLower()).Equals(etOrd))
             {
-                // Clearing the stored value to zero in memory keeps the deletion when the node is
-                // read again, not only in this object.
-                minnemanageren.endreLongintVerdiIMinnet(adressen - pekeroffset, (uint)0, 4);
+                // For code 128, clearing the stored value to zero in memory keeps the deletion when
+                // the node is read again, not only in this object.
+                if (minnemanageren.lesFraMinnet(adressen) == 128)
+                    minnemanageren.endreLongintVerdiIMinnet(adressen - pekeroffset, (uint)0, 4);
                 enPeker = 0;
             }
         }
