@@ -360,10 +360,11 @@ namespace ElsaNia.Stavekontroll.Erstatninger
 		{
 			fristillGruppeFraOvergruppe();
 
-			// Children lose their parent link, but they stay subscribed to this group's parameter
+			// Children lose their parent link and are unsubscribed from this group's parameter
 			// event.
 			foreach (Erstatningsgruppe dennegruppa in undergrupper)
 			{
+				this.SettParameterEvent -= new SettParameterdelegatEventHandler(dennegruppa.settParameter);
 				dennegruppa.fjernOvergruppereferanse();
 			}
 			undergrupper.Clear();
