@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ElsaNia.Innstillinger;
@@ -98,6 +99,22 @@ namespace ElsaNia.Tests.Kontrollpanel
                 Assert.False(felt<Button>(kontroll, "knappFjern").Enabled);
                 tekst.Text = "ord";
                 Assert.True(leggTil.Enabled);
+            }
+        }
+
+        [Fact]
+        public void EnUlesbarBrukerregelfilSkrivesIkkeOver()
+        {
+            string fil = Path.Combine(Path.GetTempPath(), "brukerregler-" + Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(fil, "<Brukerregler");
+            try
+            {
+                UserRulesCollection.load(fil).addRule(new UserSubstitutionRule("kj", "sj", "", true));
+                Assert.Equal("<Brukerregler", File.ReadAllText(fil));
+            }
+            finally
+            {
+                File.Delete(fil);
             }
         }
 

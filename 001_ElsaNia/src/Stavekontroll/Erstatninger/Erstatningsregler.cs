@@ -298,13 +298,19 @@ namespace ElsaNia.Stavekontroll.Erstatninger {
     public static UserRulesCollection load(string filnavn) {
       UserRulesCollection samling = null;
       FileStream keystream = null;
+      bool skrivTilFil = true;
       try {
         keystream = new FileStream(filnavn, FileMode.Open);
         XmlSerializer serialiseringsobjekt = produserSerialiseringsobjekt();
         samling = (UserRulesCollection)serialiseringsobjekt.Deserialize(keystream);
       }
-      catch(Exception) {
-        Log.Write("No file containing user-defined rules was found.");
+      catch(Exception ex) {
+        if (File.Exists(filnavn)) {
+          Log.Write(ex);
+          skrivTilFil = false;
+        } else {
+          Log.Write("No file containing user-defined rules was found.");
+        }
         samling = new UserRulesCollection();
       }
       finally {
@@ -316,7 +322,7 @@ namespace ElsaNia.Stavekontroll.Erstatninger {
       // earlier, the rules added during loading would trigger save and overwrite the file being
       // read.
       samling._filnavn = filnavn;
-      samling._skrivEndringerTilFil = true;
+      samling._skrivEndringerTilFil = skrivTilFil;
       return samling;
     }
 
