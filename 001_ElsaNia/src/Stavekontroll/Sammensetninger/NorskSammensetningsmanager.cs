@@ -405,12 +405,13 @@ namespace ElsaNia.Stavekontroll.Sammensetninger
 			ordklasseliste.Add(28, trekkliste);
 
 			trekkliste = new SortedList();
-			// The filters are chained, so each one narrows the result of the previous one. The
-			// result is POS 10 tags whose SPES is 9 and then 10. It is empty unless dekodeSPES can
-			// equal both values for the same tag.
-			foreach (NorskOrdklasseansvarlig.POSOgBoeyningstagg konstruert in filtrerTrekkliste(filtrerTrekkliste(konstruerTrekkliste(KONSTRUER_POS, 10), 
-			                                                                                                       KONSTRUER_SPES, 9), 
-			                                                                                     KONSTRUER_SPES, 10))
+			// The two filters are applied separately, so the result is POS 10 tags whose SPES is 9,
+			// followed by POS 10 tags whose SPES is 10.
+			foreach (NorskOrdklasseansvarlig.POSOgBoeyningstagg konstruert in filtrerTrekkliste(konstruerTrekkliste(KONSTRUER_POS, 10), KONSTRUER_SPES, 9))
+			{
+				trekkliste.Add((int)konstruert, Sammensetningsmanager.SAMMENSETNINGSTYPE.BINDESTREK_VALGFRI_IKKE_FORSLAG);
+			}
+			foreach (NorskOrdklasseansvarlig.POSOgBoeyningstagg konstruert in filtrerTrekkliste(konstruerTrekkliste(KONSTRUER_POS, 10), KONSTRUER_SPES, 10))
 			{
 				trekkliste.Add((int)konstruert, Sammensetningsmanager.SAMMENSETNINGSTYPE.BINDESTREK_VALGFRI_IKKE_FORSLAG);
 			}
