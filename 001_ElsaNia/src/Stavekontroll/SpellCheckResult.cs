@@ -199,7 +199,7 @@ namespace ElsaNia.Stavekontroll
 
         /// <summary>
         /// Equality uses the displayed text, so results with different internals but the same
-        /// spelling are equal. GetHashCode is not derived from that text.
+        /// spelling are equal. GetHashCode is derived from that text.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -290,7 +290,7 @@ namespace ElsaNia.Stavekontroll
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ToString().GetHashCode();
         }
 
         public override string ToString()
