@@ -100,8 +100,11 @@ namespace ElsaNia.Stavekontroll
                             if ( skalEndres )
                             {
                                 visteSubsets[enkeltResultat.ToString()] = new KlassifiseringOgFrekvens(resultatKlassifisering, resultatFrekvens);
-                                // The same sublist can be added more than once here.
-                                nyResultatliste.Add(subset);
+                                // Each sublist is added at most once.
+                                if (!nyResultatliste.Exists(s => ReferenceEquals(s, subset)))
+                                {
+                                    nyResultatliste.Add(subset);
+                                }
                             }
                         }
                         else
