@@ -163,9 +163,10 @@ namespace ElsaNia.Stavekontroll {
             if (kontrollstrategi != SpellerStrategy.ONLY_RULES && kontrollstrategi != SpellerStrategy.BASIS_EXTENSION && kontrollstrategi != SpellerStrategy.RULES_THEN_BASIS)
                 return;
 
+            var forrigeBrukSammensetninger = _brukSammensetninger;
             _brukSammensetninger = false;
             erstatningsStavekontrollExec(kontrollstrategi, resultatliste, rottegn, hoyrekontekst, venstrekontekst);
-            _brukSammensetninger = true;
+            _brukSammensetninger = forrigeBrukSammensetninger;
 
             var compoundingStrategy = _settings.CompoundingStrategy;
 
