@@ -155,6 +155,8 @@ namespace ElsaNia.Stavekontroll {
 
             var syncfileListeForm = readWordCompatibleUserDictFile(synkfil, encoding);
             var wordDictListeForm = readWordCompatibleUserDictFile(wBrukerord, encoding);
+            if (syncfileListeForm == null || wordDictListeForm == null)
+                return;
             var brukerordfileListeForm = new List<string>();
 
             foreach (var enOrdform in getAllUserWords())
@@ -242,6 +244,7 @@ namespace ElsaNia.Stavekontroll {
                 }
             } catch (Exception e) {
                 Log.Write(e);
+                return null;
             } finally {
                 if (innstroem != null)
                     innstroem.Close();
