@@ -1009,9 +1009,9 @@ namespace ElsaNia
 			{
 				return false;
 			}
-			// Person and place names are always rejected, so the check below lets name lookups
-			// through only for company names.
-			if (ordklasseansvarlig.erEgennavn(ordklasse) || ordklasseansvarlig.erStedsnavn(ordklasse))
+			// Person and place names are rejected outside name lookups, and the check below lets
+			// name lookups through only for names.
+			if (!navneoppslag && (ordklasseansvarlig.erEgennavn(ordklasse) || ordklasseansvarlig.erStedsnavn(ordklasse)))
 			{
 				return false;
 			}
