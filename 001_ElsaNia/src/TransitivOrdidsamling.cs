@@ -268,9 +268,9 @@ namespace ElsaNia
                     if(frekvensbit[jj - 1])
                     {
                         // Each set bit raises the byte count to the one that covers it. For a top
-                        // set index of 9, jj is 10 and gives 2 bytes. When jj is a multiple of 8
-                        // the count comes out one too high, so for jj equal to 48 it gives 7.
-                        total = (jj / 8) + 1; //endret til jj, teller fra 1
+                        // set index of 9, jj is 10 and gives 2 bytes, and for jj equal to 48 it
+                        // gives 6.
+                        total = (jj + 7) / 8; //endret til jj, teller fra 1
                     }
                 }
                 // The bitmap byte count goes into bits 3 to 5 as count times 4. A count of 7 would
@@ -282,8 +282,7 @@ namespace ElsaNia
                     byte temp = 0;
                     for(int i2 = 0; i2 < 8; i2++)
                     {
-                        // This check stops the extra byte that comes from a count of 7 from
-                        // indexing past the 48 flags, so that byte is written as 0.
+                        // This check stops any byte from indexing past the 48 flags.
                         if((i2 + (j * 8)) < frekvensbit.Length)
                         {
                             if(frekvensbit[i2 + (j * 8)])

@@ -118,6 +118,18 @@ namespace ElsaNia.Tests.Engine
             Assert.Equal(new List<int> { 157 }, kontroll.hentAlleOrdklasser(ORDLISTEID.BOKMAAL, "er"));
         }
 
+        [Fact]
+        public void WordListNodeWithItsLastFrequencySlotSetReadsBackAsWritten()
+        {
+            var frekvenser = new int[48];
+            frekvenser[47] = 5;
+            var skrevet = new Minnemanager();
+            int adresse = TransitivOrdidsamling.skrivTilMinnet(skrevet, 7, frekvenser, new WordClassification[48], 300);
+            var lestOgSkrevetIgjen = new Minnemanager();
+            new TransitivOrdidsamling(skrevet, adresse).komprimerMinne(lestOgSkrevetIgjen);
+            Assert.Equal(skrevet, lestOgSkrevetIgjen);
+        }
+
         // Job 4: verification.
 
         [Theory]
