@@ -1284,11 +1284,11 @@ namespace ElsaNia
                     {
                         return (int)Konstanter.POSTrekk.ADV;
                     }
-                // Articles are mapped to the adverb class here, not to DET. Code that filters by
-                // DET will not see POS_ART.
+                // Articles are mapped to the determiner class here. Code that filters by DET will
+                // see POS_ART.
                 case POSOgBoeyningstagg.POS_ART:
                     {
-                        return (int)Konstanter.POSTrekk.ADV;
+                        return (int)Konstanter.POSTrekk.DET;
                     }
                 case POSOgBoeyningstagg.POS_INTERJ:
                     {
@@ -1890,7 +1890,7 @@ namespace ElsaNia
                     {
                         return (int)Konstanter.POSTrekk.ADV;
                     }
-                // KORTORD_SUFF_ART goes to DET, unlike POS_ART above.
+                // KORTORD_SUFF_ART goes to DET, like POS_ART above.
                 case POSOgBoeyningstagg.KORTORD_SUFF_ART:
                     {
                         return (int)Konstanter.POSTrekk.DET;
