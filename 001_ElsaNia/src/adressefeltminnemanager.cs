@@ -52,7 +52,7 @@ namespace ElsaNia {
                     break;
 
                 case TEKSTADRESSER:
-                    if (enIndeks > MAX_ANTALL_ADRESSER_TIL_TEKSTSTRENGER) { return -1; }
+                    if (enIndeks >= MAX_ANTALL_ADRESSER_TIL_TEKSTSTRENGER) { return -1; }
                     enIndeks += MAX_ANTALL_ADRESSER_TIL_ENDINGER;
                     break;
             }
@@ -74,7 +74,7 @@ namespace ElsaNia {
                     break;
 
                 case TEKSTADRESSER:
-                    if (enIndeks > MAX_ANTALL_ADRESSER_TIL_TEKSTSTRENGER) { return; }
+                    if (enIndeks >= MAX_ANTALL_ADRESSER_TIL_TEKSTSTRENGER) { return; }
                     enIndeks += MAX_ANTALL_ADRESSER_TIL_ENDINGER;
                     break;
             }
