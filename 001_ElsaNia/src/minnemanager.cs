@@ -189,12 +189,12 @@ namespace ElsaNia {
             filstroem.Close(); // Frigjør filen
 
             // Sjekk hvor mange byte det var i siste segment.
-            FoersteLedigeAdresse = ((_segmentliste.Count - 1) * _offsetlengde);
+            FoersteLedigeAdresse = (Math.Max(_segmentliste.Count - 1, 0) * _offsetlengde);
             // The next free address equals the total byte count: full segments plus the bytes of
             // the last one. With length 4, a 6-byte file gives 1 * 4 + 2 = 6, with 2 free slots.
             // The file's first byte lands at address 0.
             FoersteLedigeAdresse += innlestAntallBytesIForrigeSegment;
-            _ledigMinne = _offsetlengde - innlestAntallBytesIForrigeSegment;
+            _ledigMinne = _segmentliste.Count == 0 ? 0 : _offsetlengde - innlestAntallBytesIForrigeSegment;
         }
 
         /// <summary>
