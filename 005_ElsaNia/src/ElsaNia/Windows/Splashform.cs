@@ -38,6 +38,8 @@ namespace ElsaNia.Windows {
       if (_splashformen!=null)
         return;
 
+      _gjeldendeKommando = Kommando.INGEN;
+
       ThreadStart starterSplashformMetode = delegate() {
         _splashformen = new Splashform();
         _framdriftsbjelkeverdi = 0;
@@ -140,6 +142,7 @@ namespace ElsaNia.Windows {
             timer.Enabled = false;
             _splashformtraad = null;
             _splashformen = null;
+            Close();
             break;
         }
       } catch (System.Exception ie) {
