@@ -127,13 +127,23 @@ namespace ElsaNiaApp.win32
             foreach (var pos in wordpos)
             {
 
-                var start = EditControl.get_client_pos_from_char(Handle, pos.Begin);
-                var end = EditControl.get_client_pos_from_char(Handle, pos.End);
+                var start = EditControl.get_client_pos_from_char(Handle, firstlinechar + pos.Begin);
+                Point end;
+                if (firstlinechar + pos.End < fulltext.Length)
+                {
+                    end = EditControl.get_client_pos_from_char(Handle, firstlinechar + pos.End);
+                }
+                else
+                {
+                    // The control gives no position past the last character, so measure from the last one.
+                    end = EditControl.get_client_pos_from_char(Handle, fulltext.Length - 1);
+                    end.X += TextRenderer.MeasureText(fulltext.Substring(fulltext.Length - 1), _parentTextBox.Font, Size.Empty, TextFormatFlags.NoPadding).Width;
+                }
 
                 // Extends the wave one pixel past the reported end position.
                 end.X = end.X + 1;
                 //hvilken linje er denne ordplasseringen på ?
-                var currentLine = EditControl.get_line_from_char(Handle, pos.Begin);
+                var currentLine = EditControl.get_line_from_char(Handle, firstlinechar + pos.Begin) - firstline;
                 var linechar = (_parentTextBox.Font.Height) * (currentLine + 1);
 
                 //linja å begynna bølga på 
