@@ -25,6 +25,8 @@ namespace Ixrarel.SpellerServer.API.OpenOffice
             {
                 log.DebugFormat("Running process \"{0}\" with parameters \"{1}\"", fileName, arguments);
                 process.Start();
+                process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
                 if (!process.WaitForExit(8000))
                     log.Error("No exit code given from process after wait period");
             }
