@@ -75,8 +75,8 @@ namespace Ixrarel.SpellerServer
         }
 
         /// <summary>
-        /// Any failure is swallowed, and then no reply is written. The block keeps whatever bytes
-        /// it held before.
+        /// Any failure is swallowed, and then a NoResult reply is written over the block in place
+        /// of the failed reply.
         /// </summary>
         public void ProcessCommand()
         {
@@ -85,7 +85,10 @@ namespace Ixrarel.SpellerServer
                 var result = ProcessCommandFromStream();
                 WriteResultToStream(result);
             }
-            catch {}
+            catch
+            {
+                WriteResultToStream(WriteNoResult);
+            }
         }
 
         private Action<IBinaryWriter> ProcessCommandFromStream()

@@ -86,12 +86,10 @@ namespace ElsaNia.Tests.SpellerServer
         }
 
         [Fact]
-        public void AFailingSpellerLeavesTheRequestUnanswered()
+        public void AFailingSpellerAnswersNoResult()
         {
             speller.Feil = true;
-            // The status is read from the request's own first bytes: the length byte of "verify"
-            // and its first char.
-            Assert.Equal(12 | 'v' << 8, dll.Request("verify", 10, "hsu") & 0xFFFFFF);
+            Assert.Equal(0, dll.Request("verify", 10, "hsu"));
         }
 
         private class Vertsvindu : Control
