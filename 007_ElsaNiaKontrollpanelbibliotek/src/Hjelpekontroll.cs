@@ -43,10 +43,10 @@ namespace ElsaNia.Kontrollpanelbibliotek
 
         private static string preparerHjelpefilsti(string hjelpefil, LingITprodukt p)
         {
-            // Spaces become underscores before the file name lookup. For example, "Reglar" with
+            // Spaces become underscores after the file name lookup. For example, "Reglar" with
             // Sidemaal null gives <help folder>\Regler.html.
-            hjelpefil = hjelpefil.Replace(' ', '_');
-            return hentHjelpefilsti(p) + Path.DirectorySeparatorChar + hjelpefillokator(hjelpefil, p) + ".html";
+            hjelpefil = hjelpefillokator(hjelpefil, p).Replace(' ', '_');
+            return hentHjelpefilsti(p) + Path.DirectorySeparatorChar + hjelpefil + ".html";
         }
 
         private static string hjelpefillokator(string komponentnavn, LingITprodukt p)
