@@ -101,8 +101,9 @@ namespace ElsaNiaUtilities
                             }
                             break;
                         case WINDOWS_NT6_KERNEL:
-                            // two versions of Windows Vista
-                            osvn = os.ServicePack == SP1 ? OsVersionEnum.WindowsVistaSP1 : OsVersionEnum.WindowsVista;
+                            // two versions of Windows Vista (minor = 0); later NT 6 releases stay Unknown
+                            if (os.Version.Minor == 0)
+                                osvn = os.ServicePack == SP1 ? OsVersionEnum.WindowsVistaSP1 : OsVersionEnum.WindowsVista;
                             break;
                     }
                     break;
@@ -142,7 +143,7 @@ namespace ElsaNiaUtilities
                             // unlike the minor-0 branch, which falls back to plain Windows95.
                             break;
                         case WINDOWS_98:
-                            osvn = (os.Version.Revision.ToString() == WINDOWS_98SE) ?
+                            osvn = (((os.Version.Build & 0xFFFF).ToString() + os.ServicePack.Trim()) == WINDOWS_98SE) ?
                                             OsVersionEnum.Windows98SE :
                                             OsVersionEnum.Windows98;
                             break;
