@@ -53,7 +53,7 @@ namespace linglyder
     /**
      * Report back which key is given by the hkl provided.
      */
-    [DllImport("user32.dll", EntryPoint = "VkKeyScanEx")]
+    [DllImport("user32.dll", EntryPoint = "VkKeyScanEx", CharSet = CharSet.Unicode)]
     public static extern short VkKeyScanEx(char ch, IntPtr dwhkl);
 
     /**

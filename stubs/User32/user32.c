@@ -78,9 +78,9 @@ static int open_display(void)
 
 void *GetModuleHandle(const char *name) { return (void *)&hooks; }
 
-/* ch is the ANSI (Latin-1) code of the character; the answer is the virtual key in the low byte and
+/* ch is the UTF-16 code of the character; the answer is the virtual key in the low byte and
  * 1 for Shift in the high byte, or -1 when no key gives it. */
-short VkKeyScanEx(unsigned char ch, void *hkl)
+short VkKeyScanEx(uint16_t ch, void *hkl)
 {
     static const char *shifted = "!\"#\xA4%&/()=";
     static const struct { unsigned char ch; short vk; } keys[] = {
@@ -91,7 +91,7 @@ short VkKeyScanEx(unsigned char ch, void *hkl)
     if (ch >= 'A' && ch <= 'Z') return 0x100 | ch;
     if (ch >= '0' && ch <= '9') return ch;
     const char *s = strchr(shifted, ch);
-    if (ch && s) return 0x100 | (s - shifted == 9 ? '0' : '1' + (s - shifted));
+    if (ch && ch <= 0xFF && s) return 0x100 | (s - shifted == 9 ? '0' : '1' + (s - shifted));
     for (unsigned i = 0; i < sizeof keys / sizeof keys[0]; i++)
         if (keys[i].ch == ch) return keys[i].vk;
     return -1;
