@@ -243,20 +243,27 @@ namespace ElsaNia.Talesyntese
                         RegistryKey key2 = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Speech\Voices\Tokens\" + str, false);
                         if (key2 != null)
                         {
-                            // The default value of a token key holds the voice's display name, and
-                            // this becomes the dictionary key.
-                            string s = key2.GetValue("").ToString();
-                            RegistryKey key3 = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Speech\Voices\Tokens\" + str + @"\Attributes", false);
-                            // Stays -1 when the token has no Attributes key, and CultureInfo is
-                            // still built from it. Any exception here aborts the whole loop,
-                            // because the only catch is outside it.
-                            int id = -1;
-                            if (key3 != null)
+                            try
                             {
-                                Int32.TryParse(key3.GetValue("Language").ToString().Split(';')[0], NumberStyles.AllowHexSpecifier, null, out id);
+                                // The default value of a token key holds the voice's display name, and
+                                // this becomes the dictionary key.
+                                string s = key2.GetValue("").ToString();
+                                RegistryKey key3 = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Speech\Voices\Tokens\" + str + @"\Attributes", false);
+                                // Stays -1 when the token has no Attributes key, and CultureInfo is
+                                // still built from it. Errors are caught per voice, so one faulty
+                                // token does not drop the remaining voices.
+                                int id = -1;
+                                if (key3 != null)
+                                {
+                                    Int32.TryParse(key3.GetValue("Language").ToString().Split(';')[0], NumberStyles.AllowHexSpecifier, null, out id);
+                                }
+                                System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo(id);
+                                stemmespraakDict.Add(s, s == "Cepstral Millie" ? "en-GB" : culture.Name);
                             }
-                            System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo(id);
-                            stemmespraakDict.Add(s, s == "Cepstral Millie" ? "en-GB" : culture.Name);
+                            catch (Exception ex)
+                            {
+                                Log.Write(ex);
+                            }
                             key2.Close();
                         }
                     }
@@ -486,6 +493,10 @@ namespace ElsaNia.Talesyntese
                     return;
                 }
                 this.oppdaterStemme(ordlisteID_hint, true);
+                if (this._gjeldendeEnkeltordStemmeansvarlig == null)
+                {
+                    return;
+                }
                 _enkeltordsStemme.Rate = this._gjeldendeEnkeltordStemmeansvarlig.konverterTalehastighet();
                 try
                 {
@@ -506,6 +517,10 @@ namespace ElsaNia.Talesyntese
                     return;
                 }
                 this.oppdaterStemme(ordlisteID_hint, false);
+                if (this._gjeldendeStemmeansvarlig == null)
+                {
+                    return;
+                }
                 _stemmen.Rate = this._gjeldendeStemmeansvarlig.konverterTalehastighet();
                 try
                 {
