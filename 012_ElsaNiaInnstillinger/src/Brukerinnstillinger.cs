@@ -423,6 +423,7 @@ namespace ElsaNia.Innstillinger
             _hurtigtaster[13] = new Hurtigtast( false, false, enumHurtigtastkoder.VK_F9 );
             _hurtigtaster[14] = new Hurtigtast( false, false, enumHurtigtastkoder.VK_F10 );
             _hurtigtaster[15] = new Hurtigtast( false, false, enumHurtigtastkoder.VK_F11 );
+            oppdaterHurtigtasterIBruk();
         }
 
         public event BrukerinnstillingerEndretEventHandler brukerinnstillingerEndretEvent;
@@ -709,6 +710,10 @@ namespace ElsaNia.Innstillinger
                     catch (Exception)
                     {
                         // File not found -> create new list
+                        if (File.Exists(commonFilename))
+                        {
+                            throw;
+                        }
                         container = new global::ElsaNiainnstillinger.innstillinger.BrukerinnstillingerContainer();
                         container.BrukerinnstillingerList.Add(this);
                     }
