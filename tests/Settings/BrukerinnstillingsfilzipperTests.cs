@@ -31,6 +31,15 @@ namespace ElsaNia.Tests.Settings
 
                 using (ZipFile z = new ZipFile(zip))
                     Assert.Equal(new[] { "brukerinnstillinger.xml", "brukerord.txt" }, z.Cast<ZipEntry>().Select(e => e.Name).OrderBy(n => n).ToArray());
+                // An entry of another name in the archive is passed over.
+                string lesMeg = Path.Combine(mappe, "lesmeg.txt");
+                File.WriteAllText(lesMeg, "");
+                using (ZipFile z = new ZipFile(zip))
+                {
+                    z.BeginUpdate();
+                    z.Add(lesMeg, "lesmeg.txt");
+                    z.CommitUpdate();
+                }
                 File.WriteAllText(innst.BrukerordFil, "annet\n");
                 File.Delete(innst.Brukerinnstillingsfil);
 

@@ -138,6 +138,7 @@ namespace ElsaNia.Innstillinger
             var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(kildeZip);
             foreach (ICSharpCode.SharpZipLib.Zip.ZipEntry zipinnslag in zip)
             {
+                if (oversettFilnavn(zipinnslag.Name, sysInst, p).Length == 0) continue;
                 skrivFilinnhold(zipinnslag, zip, sysInst, p);
             }
             zip.Close();
