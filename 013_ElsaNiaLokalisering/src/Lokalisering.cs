@@ -129,10 +129,10 @@ namespace ElsaNiaLokalisering
         {
             Dictionary<string, string> liste = new Dictionary<string, string>();
             ResourceManager ressursManager = new ResourceManager(hentRessursnavn(ressursFil, kulturID), Assembly.GetExecutingAssembly());
-            // createIfNotExists is true and tryParents is false, so only entries of this exact
-            // culture are listed. A missing resource makes GetResourceSet return null or throw,
-            // and the loop then fails; no key fallback is applied here.
-            ResourceSet ressurssett = ressursManager.GetResourceSet(new CultureInfo(kulturID), true, false);
+            // createIfNotExists and tryParents are true, so the lookup falls back through parent
+            // cultures down to the neutral resources. A missing resource makes GetResourceSet
+            // return null or throw, and the loop then fails; no key fallback is applied here.
+            ResourceSet ressurssett = ressursManager.GetResourceSet(new CultureInfo(kulturID), true, true);
             foreach (DictionaryEntry dE in ressurssett)
             {
                 // Add throws on a duplicate key. Listed values get placeholder replacement only
