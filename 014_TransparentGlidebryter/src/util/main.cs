@@ -282,6 +282,7 @@ namespace Windows
         {
           maksimum = value;
           klasiskGlidebryter.Maximum = maksimum;
+          if (verdi > maksimum) { verdi = maksimum; }
           initialiser();
           justerVerdi();
           kalkulerBryterposisjonen();
@@ -369,7 +370,7 @@ namespace Windows
 
         // Both operands are int, so the spacing is truncated before it becomes a float. A tick
         // rectangle 76 wide with 11 ticks gives 75 / 10 = 7.
-        mellomrom = (rektangelBottomRight.Width - 1) / (antallmerker - 1);
+        mellomrom = antallmerker > 1 ? (rektangelBottomRight.Width - 1) / (antallmerker - 1) : 0;
 
 			  // f.eks. Windows 9x/ME/NT4
 			  if (!TrackBarRenderer.IsSupported)
@@ -424,7 +425,7 @@ namespace Windows
         rektangelBottomRight = rektangelTopLeft;
         rektangelBottomRight.X += 30;
 
-        mellomrom = (rektangelBottomRight.Height - 1) / (antallmerker - 1);
+        mellomrom = antallmerker > 1 ? (rektangelBottomRight.Height - 1) / (antallmerker - 1) : 0;
 
 			  // f.eks. Windows 9x/ME/NT4
 			  if (!TrackBarRenderer.IsSupported)
@@ -803,7 +804,7 @@ namespace Windows
       {
         verdiliste.Add(i);
         antallmerker++;
-        i += frekvens;
+        i += Math.Max(frekvens, 1);
       }
 
       // Da maksimum kanskje ikke er nøyaktig nok bør vi her kontrollere maksimumsverdien
