@@ -132,11 +132,10 @@ namespace Elsania {
                 
                 // Ignore possible exceptions since it is probably caused by a disposed logMutex - logFileWriter is closed in finally.
                 logMutex = Mutex.OpenExisting(LOG_MUTEX_NAVN);
-                // True means the mutex was acquired; despite the name it signals success, and
-                // nothing is written otherwise.
-                var mutexFeil = logMutex.WaitOne(LOG_WAIT_MUTEX_TIMEOUT, false);
+                // True means the mutex was acquired; nothing is written otherwise.
+                var fikkMutex = logMutex.WaitOne(LOG_WAIT_MUTEX_TIMEOUT, false);
 
-                if (mutexFeil) {
+                if (fikkMutex) {
                     logfileWriter = new StreamWriter(LogFile, true, Encoding.UTF8);
                     // These thread slots let the calling code tag entries per thread without
                     // passing the values through every call.

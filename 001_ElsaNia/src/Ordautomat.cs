@@ -397,9 +397,9 @@ namespace ElsaNia {
 		/// dette er bare aktuelt når ordautomaten lastes inn i minnet på mobilen.
 		/// </summary>
 		private void komprimerPrediksjonsautomaterInnIMinnetassistent(Ordautomat oa, bool gjelderNavn) {
-			Minnemanager oaMinemanageren = oa.Minnemanageren;
-			Tegn rotTegn = new Tegn(oaMinemanageren, oa.Rottegnsadresse);
-			Minnegruppe minnegruppe = Minnegruppe.byggMinnegruppe(oaMinemanageren, rotTegn.Peker);
+			Minnemanager automatensMinnemanager = oa.Minnemanageren;
+			Tegn rotTegn = new Tegn(automatensMinnemanager, oa.Rottegnsadresse);
+			Minnegruppe minnegruppe = Minnegruppe.byggMinnegruppe(automatensMinnemanager, rotTegn.Peker);
 			if (minnegruppe == null) {
 				// if the char did not exist, there was nothing to write
 				return;

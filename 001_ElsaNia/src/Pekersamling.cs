@@ -87,28 +87,28 @@ namespace ElsaNia
         {
             // The distance is measured from the first free address, where the distance bytes will
             // begin.
-            int nyePekerverdier = enMinnemanager.FoersteLedigeAdresse;
+            int fraAdresse = enMinnemanager.FoersteLedigeAdresse;
             // Starts as the backward flag value 4 and is cleared when the target lies forward.
-            int arneAnd = NESTEPEKEROFFSET;
+            int pekerkode = NESTEPEKEROFFSET;
             int minnegruppekode;
-            int pekerlengde = nyePekerverdier - enPeker;
+            int pekerlengde = fraAdresse - enPeker;
             if (pekerlengde < 0)
-                arneAnd = PEKER_INDEKS;
+                pekerkode = PEKER_INDEKS;
             pekerlengde = System.Math.Abs(pekerlengde);
             // Finnes det nok med 1 (6 bits), 2 (14 bits), 3 (22 bits) eller 4 (30 bits) bytes for å fortelle offsettet til pekeren?
             int pekerUtstrekking = Filrutiner.antallBytesTrengs((uint)pekerlengde);
             // Adds length minus one to the flag, giving a value 0 to 7 that the constructor
             // reverses with masking by 7.
-            arneAnd += pekerUtstrekking - 1;
+            pekerkode += pekerUtstrekking - 1;
             // Hvis offsettet er veldig lite så kan det kodes med kun 1 byte og uten å tallet til offsettet forskuter adresseringen av neste free space til neste adresse
-            if (pekerlengde < 64 && arneAnd == NESTEPEKEROFFSET)
+            if (pekerlengde < 64 && pekerkode == NESTEPEKEROFFSET)
                 minnegruppekode = enMinnemanager.skrivTilMinnet((byte)(192 + pekerlengde)); //0x00-0x3F
             else
             {
                 // The distance bytes must go before the code byte, because the reader looks for
                 // them directly before it.
                 enMinnemanager.leggLongintverdiInnIMinnet((uint)pekerlengde, (byte)pekerUtstrekking);
-                minnegruppekode = enMinnemanager.skrivTilMinnet((byte)(136 + arneAnd));
+                minnegruppekode = enMinnemanager.skrivTilMinnet((byte)(136 + pekerkode));
             }
             return minnegruppekode;
         }
@@ -383,14 +383,14 @@ namespace ElsaNia
         /// </summary>
         public override int komprimerMinne(Minnemanager maalMinneManager)
         {
-            int nyePekerverdier = 0;
+            int nyHovedpekeradresse = 0;
             Minnegruppe nyMinnegruppe = hentNesteElement(PEKER_INDEKS);
             if (nyMinnegruppe != null)
-                nyePekerverdier = nyMinnegruppe.komprimerMinne(maalMinneManager);
+                nyHovedpekeradresse = nyMinnegruppe.komprimerMinne(maalMinneManager);
             nyMinnegruppe = hentNesteElement(NESTEPEKER_INDEKS);
             if (nyMinnegruppe != null)
                 nyMinnegruppe.komprimerMinne(maalMinneManager);
-            return skrivRelativePekereTilMinnet(maalMinneManager, nyePekerverdier);
+            return skrivRelativePekereTilMinnet(maalMinneManager, nyHovedpekeradresse);
         }
 
 
@@ -436,10 +436,10 @@ namespace ElsaNia
         /// Maps the low three bits of a code to a pointer length in bytes; 0 and 4 both give 1, and
         /// the backward flag 4 does not change the length.
         /// </summary>
-        private static int byteTilPekerlengde(int arneAnd)
+        private static int byteTilPekerlengde(int pekerkode)
         {
             int pekerlengde = 1;
-            switch (arneAnd)
+            switch (pekerkode)
             {
                 case 1: pekerlengde = 2;
                     break;

@@ -559,7 +559,7 @@ namespace ElsaNia
 			Minnegruppe nesteElement = hentNesteElement();
 			if (nesteElement == null)
 				return 0;
-			string straaaakkumulertStreng = akkumulertStreng + Tegnet;
+			string akkumulertMedTegnet = akkumulertStreng + Tegnet;
 			int antallSjekkedeElementer = 0;
 			List<Tegn> entvektor = new List<Tegn>();
 			List<Ordid> oidvektor = new List<Ordid>();
@@ -578,23 +578,23 @@ namespace ElsaNia
 				}
 				antallSjekkedeElementer++;
 				bool godkjennordet = godkjennOrdidForPrediksjon(
-					ordlisteID, begrensninger, ignorerSideformer, ignorerUlovligeFormer, straaaakkumulertStreng, s.Ordklasse, navneoppslag);
+					ordlisteID, begrensninger, ignorerSideformer, ignorerUlovligeFormer, akkumulertMedTegnet, s.Ordklasse, navneoppslag);
 				if (godkjennordet)
 				{
 					if ((akkumulertStreng.Length > 0) && (akkumulertStreng[0] == ' '))
 					{
-						// This changes only the local copy; straaaakkumulertStreng, used for
+						// This changes only the local copy; akkumulertMedTegnet, used for
 						// display, was built before it and is not affected.
 						akkumulertStreng = akkumulertStreng.Substring(1);
 					}
 					try
 					{
-						s.Visningsord = Ordid.dekodeKapitalisering(s.storeSmaaTegn, straaaakkumulertStreng);
+						s.Visningsord = Ordid.dekodeKapitalisering(s.storeSmaaTegn, akkumulertMedTegnet);
 					}
 					catch (ArgumentOutOfRangeException feil)
 					{
 						Elsania.Log.Write(feil);
-						s.Visningsord = straaaakkumulertStreng;
+						s.Visningsord = akkumulertMedTegnet;
 					}
 					s.Ordet = s.Visningsord;
 					// Word class 254 receives the caller's egneOrdsFrekvens, overriding the
@@ -623,7 +623,7 @@ namespace ElsaNia
 						neste.settOrdiddata(Ordidfrekvenser, Ordklassifiseringer, Ordbokid);
 					}
 					antallSjekkedeElementer += neste.hentMestFrekventeOrd(
-						ordlisteID, straaaakkumulertStreng, resultatvektor, navneoppslag, begrensninger, ignorerSideformer, ignorerUlovligeFormer, egneOrdsFrekvens, rekurser);
+						ordlisteID, akkumulertMedTegnet, resultatvektor, navneoppslag, begrensninger, ignorerSideformer, ignorerUlovligeFormer, egneOrdsFrekvens, rekurser);
 				}
 			}
 			return antallSjekkedeElementer;

@@ -605,10 +605,10 @@ namespace ElsaNia
                 {
                     throw new Exception("TransitivOrdidsamling.hentNesteElement(): trenger en Minnemanager med adressefelt.");
                 }
-                Adressefeltminnemanager tModelltabell = (Adressefeltminnemanager)minnemanageren;
+                Adressefeltminnemanager adressefelttabell = (Adressefeltminnemanager)minnemanageren;
                 // The table is asked for an address; -1 means it has none, and then there is no
                 // next node.
-                int elementetsAdresse = tModelltabell.hentAdresseFraLager(_peker, 1);
+                int elementetsAdresse = adressefelttabell.hentAdresseFraLager(_peker, Adressefeltminnemanager.ENDINGSADRESSER);
                 if(elementetsAdresse != -1)
                 {
                     return byggMinnegruppe(minnemanageren, elementetsAdresse);

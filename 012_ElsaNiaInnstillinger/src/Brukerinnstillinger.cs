@@ -735,8 +735,8 @@ namespace ElsaNia.Innstillinger
         private static enumHurtigtasttyper strengTilHurtigtasttype( string egenskap )
         {
             int indeksStart = egenskap.IndexOf( '[' ) + 1;
-            int slutt = egenskap.Length - 1 - (egenskap.IndexOf( '[' ) + 1);
-            string streng = egenskap.Substring( indeksStart, slutt );
+            int lengde = egenskap.Length - 1 - (egenskap.IndexOf( '[' ) + 1);
+            string streng = egenskap.Substring( indeksStart, lengde );
             return (enumHurtigtasttyper) Enum.Parse( typeof( enumHurtigtasttyper ), streng );
         }
 

@@ -112,9 +112,7 @@ namespace ElsaNia.Stavekontroll
             {
                 akkumulertStreng3.Add(new StringBuilder(sammensetningsmanager.filtrerSammensetningsfeil(stringBuilder.ToString(), showDelimiter)));
             }
-            resultatliste = akkumulertStreng3;
-
-            return resultatliste;
+            return akkumulertStreng3;
         }
 
         /// <summary>
@@ -304,13 +302,13 @@ namespace ElsaNia.Stavekontroll
             string ordet = liste[0].ToString();
 
             // A trailing "+" delimiter is dropped; a trailing hyphen stays.
-            var iFerd = ordet.Length - 1;
-            if (iFerd > 0)
+            var sisteIndeks = ordet.Length - 1;
+            if (sisteIndeks > 0)
             {
                 // Hvis slutten er -, la bindestreken bli:
-                if (ordet[iFerd].Equals("+"[0]))
+                if (ordet[sisteIndeks].Equals("+"[0]))
                 {
-                    ordet = ordet.Substring(0, iFerd);
+                    ordet = ordet.Substring(0, sisteIndeks);
                 }
             }
 

@@ -120,37 +120,36 @@ namespace ElsaNia.Stavekontroll
 
         internal void removeCompoundWordsWithMostElements()
         {
-            // Despite the name, this holds the largest element count; the filter runs only when
-            // some result has more than two parts.
-            int minsteAntallSammensetningselementer = 0;
+            // The filter runs only when some result has more than two parts.
+            int flestAntallSammensetningselementer = 0;
             foreach (var subset in _subElementList)
             {
-                if (minsteAntallSammensetningselementer < subset.antallSammensetningselementer())
+                if (flestAntallSammensetningselementer < subset.antallSammensetningselementer())
                 {
-                    minsteAntallSammensetningselementer = subset.antallSammensetningselementer();
+                    flestAntallSammensetningselementer = subset.antallSammensetningselementer();
                 }
             }
 
             // Bare bruk dersom det er flere enn to elementer.
-            if (minsteAntallSammensetningselementer <= 2)
+            if (flestAntallSammensetningselementer <= 2)
             {
                 return;
             }
 
             // The fewest parts, capped at 10. Results with more parts than that are removed.
-            int flestAntallSammensetningselementer = 10;
+            int minsteAntallSammensetningselementer = 10;
             foreach (var subset in _subElementList)
             {
-                if (flestAntallSammensetningselementer > subset.antallSammensetningselementer())
+                if (minsteAntallSammensetningselementer > subset.antallSammensetningselementer())
                 {
-                    flestAntallSammensetningselementer = subset.antallSammensetningselementer();
+                    minsteAntallSammensetningselementer = subset.antallSammensetningselementer();
                 }
             }
 
             var nyResultatliste = new List<SpellCheckResultSubList>();
             foreach (var subset in _subElementList)
             {
-                if (subset.antallSammensetningselementer() <= flestAntallSammensetningselementer)
+                if (subset.antallSammensetningselementer() <= minsteAntallSammensetningselementer)
                 {
                     nyResultatliste.Add(subset);
                 }

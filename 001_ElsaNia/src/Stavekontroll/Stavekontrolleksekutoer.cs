@@ -102,17 +102,17 @@ namespace ElsaNia.Stavekontroll {
         /// least 3 characters and at least 7 together, so 3+3 is skipped and 3+4 is tried.
         /// </summary>
         void dobbeltordStavekontroll(SpellCheckResultList returverdi, Tegn rottegn, string oppslagsord, string venstrekontekst) {
-            var stream = venstrekontekst.Trim();
-            var slutt = stream.Split(' ', ',');
+            var kontekst = venstrekontekst.Trim();
+            var kontekstord = kontekst.Split(' ', ',');
             // Split always returns at least one element, so this index is valid even for empty
             // context.
-            var sistOrd = slutt[slutt.Length - 1];
-            SpellCheckResultList resultatlisteStream;
+            var sistOrd = kontekstord[kontekstord.Length - 1];
+            SpellCheckResultList dobbeltordResultater;
 
             if (oppslagsord.Length < 3 || sistOrd.Length < 3 || oppslagsord.Length + sistOrd.Length < 7)
-                resultatlisteStream = new SpellCheckResultList();
+                dobbeltordResultater = new SpellCheckResultList();
             else {
-                resultatlisteStream = new SpellCheckResultList();
+                dobbeltordResultater = new SpellCheckResultList();
                 if (sistOrd.Length > 0) {
                     // Compounding is switched off, and the static double-word flag set, only for
                     // the duration of the loop. Both are restored afterwards; an exception here
@@ -125,7 +125,7 @@ namespace ElsaNia.Stavekontroll {
                         rottegn = new Tegn(minnemanageren, pekerstart);
                         // The right context starts with the last letter of the previous word, so
                         // lookup continues from its end pointer.
-                        standardStavekontroll(resultatlisteStream, rottegn, sistOrd[sistOrd.Length - 1] + oppslagsord, sistOrd);
+                        standardStavekontroll(dobbeltordResultater, rottegn, sistOrd[sistOrd.Length - 1] + oppslagsord, sistOrd);
                     }
                     Stavekontrolltegn.dobbeltordstavekontroll = false;
                     _brukSammensetninger = true;
@@ -144,12 +144,12 @@ namespace ElsaNia.Stavekontroll {
                             // Raises the frequency by 20, which ranks rule-derived joins above
                             // their plain frequency.
                             endresult.EndWordFrequency += 20;
-                            resultatlisteStream.addResult(endresult);
+                            dobbeltordResultater.addResult(endresult);
                         }
                 }
             }
 
-            foreach (var enResult in resultatlisteStream.getAllResults()) {
+            foreach (var enResult in dobbeltordResultater.getAllResults()) {
                 enResult.LookupType = SpellCheckResult.LookupTypeEnum.DOUBLE_WORD;
                 returverdi.addResult(enResult);
             }
@@ -197,15 +197,15 @@ namespace ElsaNia.Stavekontroll {
             // The right context is lowercased here, so lookups are case-insensitive on it.
             var skRottegn = opprettSKRottegn(rottegn, hoyrekontekst.ToLower(), brukStandardalgoritmer, brukErstatninger, ordlisteID, _basisProduktNavn, _standardSpraak, _kulturID, _ordlisteIDer, _systemSettings);
 
-            var sammenstaWstrat = _settings.CompoundingStrategy;
-            var sammenstaWstratIK = _settings.CompoundingStrategy == CompoundingStrategy.SUGGEST_COMPOUND ||
+            var sammensetningsstrategi = _settings.CompoundingStrategy;
+            var foreslaarSammensetninger = _settings.CompoundingStrategy == CompoundingStrategy.SUGGEST_COMPOUND ||
                 _settings.CompoundingStrategy == CompoundingStrategy.SHOW_DELIMITER;
             // Compounds need the executor flag on, plus either a suggest or delimiter strategy, or
             // VERIFY_COMPOUND during verification.
-            var fellesSammenstaWstrat = _brukSammensetninger && (sammenstaWstratIK || sammensetningerIVerifisering && sammenstaWstrat == CompoundingStrategy.VERIFY_COMPOUND);
+            var sammensetningerPaa = _brukSammensetninger && (foreslaarSammensetninger || sammensetningerIVerifisering && sammensetningsstrategi == CompoundingStrategy.VERIFY_COMPOUND);
             // Static preparation must run before stavekontroll, since it sets shared state for the
             // whole lookup.
-            Stavekontrolltegn.forberedStavekontroll(rottegn, fellesSammenstaWstrat, _settings, ordverifisering);
+            Stavekontrolltegn.forberedStavekontroll(rottegn, sammensetningerPaa, _settings, ordverifisering);
 
             skRottegn.GjeldendeVenstrekontekst = venstrekontekst;
             skRottegn.stavekontroll(resultatliste);

@@ -129,9 +129,9 @@ namespace ElsaniaApp
 		/// </summary>
 		private ElsaNiakontroll valgtKontroll()
 		{
-			int espillaIndeks = hovedTab.SelectedIndex;
+			int valgtFaneindeks = hovedTab.SelectedIndex;
 
-			switch (espillaIndeks)
+			switch (valgtFaneindeks)
 			{
 				case 0:
 					switch (tabOppsett.SelectedIndex)

@@ -501,8 +501,8 @@ namespace ElsaniaApp
         {
             if (!File.Exists(assemblyfil))
             {
-                string ordentlig = Lokalisering.Feilmelding("FANT_IKKE_OPENOFFICE_ORGS_ASSEMBLYFIL", _p.Basisproduktnavn, _p.hentKulturinfoID());
-                throw new Exception(ordentlig + " " + assemblyfil);
+                string feilmelding = Lokalisering.Feilmelding("FANT_IKKE_OPENOFFICE_ORGS_ASSEMBLYFIL", _p.Basisproduktnavn, _p.hentKulturinfoID());
+                throw new Exception(feilmelding + " " + assemblyfil);
             }
         }
 

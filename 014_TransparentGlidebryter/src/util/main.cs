@@ -534,8 +534,8 @@ namespace Windows
       float xpos = r.Left + (posisjon * mellomrom + posisjon);
       // Half the thumb width is subtracted so the thumb is centred on the tick rather than
       // starting at it.
-      float gebyr = rektangelKnapp.Width / 2;
-      return xpos - gebyr;
+      float halvKnappebredde = rektangelKnapp.Width / 2;
+      return xpos - halvKnappebredde;
     }
 
     float kalkulerVertikalBryterposisjon(Rectangle r)
@@ -543,8 +543,8 @@ namespace Windows
       // Vertical positions count up from the bottom of the tick rectangle, so the minimum is at
       // the bottom and the maximum at the top.
       float ypos = r.Bottom - posisjon * mellomrom;
-      float gebyr = rektangelKnapp.Height / 2;
-      return ypos - gebyr - 3;
+      float halvKnappehoeyde = rektangelKnapp.Height / 2;
+      return ypos - halvKnappehoeyde - 3;
     }
 
     void tegnGlidebryterlinjen(Graphics g)
@@ -688,12 +688,12 @@ namespace Windows
     void finnOgFlyttVertikal(Point punkt)
     {
       float ypos = kalkulerVertikalBryterposisjon(rektangelBottomRight);
-      float gebyr = mellomrom / 2;
+      float halvtMellomrom = mellomrom / 2;
 
-      float arealvenstre = ypos + rektangelKnapp.Height / 2 + gebyr;
+      float grenseNedover = ypos + rektangelKnapp.Height / 2 + halvtMellomrom;
       if (punkt.Y > ypos)
       {
-        if (punkt.Y > arealvenstre)
+        if (punkt.Y > grenseNedover)
         {
           if (posisjon > 0)
           {
@@ -704,8 +704,8 @@ namespace Windows
       }
       else if (punkt.Y < ypos)
       {
-        float arealhoyre = ypos + rektangelKnapp.Height / 2 - gebyr;
-        if (punkt.Y < arealhoyre)
+        float grenseOppover = ypos + rektangelKnapp.Height / 2 - halvtMellomrom;
+        if (punkt.Y < grenseOppover)
         {
           if (posisjon < antallmerker - 1)
           {
@@ -723,12 +723,12 @@ namespace Windows
     void finnOgFlyttHorisontal(Point punkt)
     {
       float xpos = kalkulerHorisontalBryterposisjon(rektangelBottomRight);
-      float gebyr = mellomrom / 2;
+      float halvtMellomrom = mellomrom / 2;
 
-      float arealoverst = xpos + rektangelKnapp.Width / 2 + gebyr;
+      float grenseHoyre = xpos + rektangelKnapp.Width / 2 + halvtMellomrom;
       if (punkt.X > xpos)
       {
-        if (punkt.X > arealoverst)
+        if (punkt.X > grenseHoyre)
         {
           if (posisjon < antallmerker - 1)
           {
@@ -739,8 +739,8 @@ namespace Windows
       }
       else if (punkt.X < xpos)
       {
-        float arealunderst = xpos + rektangelKnapp.Width / 2 - gebyr;
-        if (punkt.X < arealunderst)
+        float grenseVenstre = xpos + rektangelKnapp.Width / 2 - halvtMellomrom;
+        if (punkt.X < grenseVenstre)
         {
           if (posisjon > 0)
           {

@@ -596,24 +596,24 @@ namespace ElsaNia.Stavekontroll.Sammensetninger
 		{
 			// The responsible object is fetched for the bokmål word list on every call, one call
 			// per enum value.
-			Ordklasseansvarlig DE_ER_SKARE = hentOrdklasseansvarlig();
+			Ordklasseansvarlig ordklasseansvarlig = hentOrdklasseansvarlig();
 
 			switch (konstruksjonskonstant)
 			{
 				case KONSTRUER_POS:
-					if (DE_ER_SKARE.dekodePOS((int)posVerdi) == enTrekktype)
+					if (ordklasseansvarlig.dekodePOS((int)posVerdi) == enTrekktype)
 						returverdi.Add(posVerdi);
 					break;
 				case KONSTRUER_SPES:
-					if (DE_ER_SKARE.dekodeSPES((int)posVerdi) == enTrekktype)
+					if (ordklasseansvarlig.dekodeSPES((int)posVerdi) == enTrekktype)
 						returverdi.Add(posVerdi);
 					break;
 				case KONSTRUER_GRAD:
-					if (DE_ER_SKARE.dekodeGRAD((int)posVerdi) == enTrekktype)
+					if (ordklasseansvarlig.dekodeGRAD((int)posVerdi) == enTrekktype)
 						returverdi.Add(posVerdi);
 					break;
 				case KONSTRUER_VFORM:
-					if (DE_ER_SKARE.dekodeVFORM((int)posVerdi) == enTrekktype)
+					if (ordklasseansvarlig.dekodeVFORM((int)posVerdi) == enTrekktype)
 						returverdi.Add(posVerdi);
 					break;
 			}
@@ -626,13 +626,13 @@ namespace ElsaNia.Stavekontroll.Sammensetninger
 		private ArrayList konstruerUBESTEMT_SUBST_IKKE_SUFFIXliste()
 		{
 			ArrayList returverdi = new ArrayList();
-			Ordklasseansvarlig DE_ER_SKARE = hentOrdklasseansvarlig();
+			Ordklasseansvarlig ordklasseansvarlig = hentOrdklasseansvarlig();
 			foreach (NorskOrdklasseansvarlig.POSOgBoeyningstagg posVerdi in Enum.GetValues(typeof(NorskOrdklasseansvarlig.POSOgBoeyningstagg)))
 			{
-				if (DE_ER_SKARE.dekodePOS((int)posVerdi) == 10 &&
-				    DE_ER_SKARE.dekodeFORM((int)posVerdi) == 2 &&
-				    DE_ER_SKARE.dekodeNUM((int)posVerdi) == 2 &&
-				    DE_ER_SKARE.dekodeSPES((int)posVerdi) == 0)
+				if (ordklasseansvarlig.dekodePOS((int)posVerdi) == 10 &&
+				    ordklasseansvarlig.dekodeFORM((int)posVerdi) == 2 &&
+				    ordklasseansvarlig.dekodeNUM((int)posVerdi) == 2 &&
+				    ordklasseansvarlig.dekodeSPES((int)posVerdi) == 0)
 				{
 					returverdi.Add(posVerdi);
 				}
@@ -647,12 +647,12 @@ namespace ElsaNia.Stavekontroll.Sammensetninger
 		private ArrayList konstruerUBESTEMT_POS_IKKE_SUFFIXliste(int posType)
 		{
 			ArrayList returverdi = new ArrayList();
-			Ordklasseansvarlig DE_ER_SKARE = hentOrdklasseansvarlig();
+			Ordklasseansvarlig ordklasseansvarlig = hentOrdklasseansvarlig();
 			foreach (NorskOrdklasseansvarlig.POSOgBoeyningstagg posVerdi in Enum.GetValues(typeof(NorskOrdklasseansvarlig.POSOgBoeyningstagg)))
 			{
-				if (DE_ER_SKARE.dekodePOS((int)posVerdi) == posType &&
-				    DE_ER_SKARE.dekodeFORM((int)posVerdi) == 2 &&
-				    DE_ER_SKARE.dekodeNUM((int)posVerdi) == 2)
+				if (ordklasseansvarlig.dekodePOS((int)posVerdi) == posType &&
+				    ordklasseansvarlig.dekodeFORM((int)posVerdi) == 2 &&
+				    ordklasseansvarlig.dekodeNUM((int)posVerdi) == 2)
 				{
 					returverdi.Add(posVerdi);
 				}

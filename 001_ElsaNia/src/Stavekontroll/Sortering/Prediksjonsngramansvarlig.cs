@@ -98,12 +98,12 @@ namespace ElsaNia.Stavekontroll.Sortering
 			{
 				if (resultattabell.ContainsKey(strengOgTall.EnStreng))
 				{
-					StrengOgTall existrtStrengOgTall = (StrengOgTall)resultattabell[strengOgTall.EnStreng];
+					StrengOgTall eksisterendeStrengOgTall = (StrengOgTall)resultattabell[strengOgTall.EnStreng];
 					//Oppdater eksisterende med eventuelt høyere vekt
-					int eksisterendeResultat = konstruerNgramvekt(strengOgTall.EtTall, venstrekontekststrengOgTall.EtTall);
-					if (eksisterendeResultat > existrtStrengOgTall.EtTall)
+					int nyVekt = konstruerNgramvekt(strengOgTall.EtTall, venstrekontekststrengOgTall.EtTall);
+					if (nyVekt > eksisterendeStrengOgTall.EtTall)
 					{
-						existrtStrengOgTall.EtTall = eksisterendeResultat;
+						eksisterendeStrengOgTall.EtTall = nyVekt;
 					}
 				}
 				else

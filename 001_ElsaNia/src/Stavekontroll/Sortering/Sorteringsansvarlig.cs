@@ -40,12 +40,12 @@ namespace ElsaNia.Stavekontroll.Sortering
 			}
 
 			resultatliste.removeCompoundWordsWithMostElements();
-			int karakterIMaks = _settings.RealMaxSuggestionLimit;
+			int maksAntallForslag = _settings.RealMaxSuggestionLimit;
 			// A limit of 0 or below means no limit.
-			if (karakterIMaks > 0)
+			if (maksAntallForslag > 0)
 			{
 				//Fjerner overflødige forslag
-				resultatliste.removeExcessiveElements(karakterIMaks);
+				resultatliste.removeExcessiveElements(maksAntallForslag);
 			}
 
 			SpellCheckResult.OppslaattOrd = "";

@@ -108,13 +108,13 @@ namespace ElsaNia.Windows
 
         public static IntPtr getFocusedControlInWindow(IntPtr hwnd)
         {
-            uint fggThreadId = WindowsInterop.GetWindowThreadProcessId(hwnd, IntPtr.Zero);
+            uint traadId = WindowsInterop.GetWindowThreadProcessId(hwnd, IntPtr.Zero);
             WindowsInterop.GUITHREADINFO gti;
             gti = new WindowsInterop.GUITHREADINFO();
             // GetGUIThreadInfo requires cbSize set to the structure size, otherwise the call fails
             // and hwndFocus stays zero.
             gti.cbSize = Marshal.SizeOf(gti);
-            WindowsInterop.GetGUIThreadInfo(fggThreadId, out gti);
+            WindowsInterop.GetGUIThreadInfo(traadId, out gti);
 
             return gti.hwndFocus;
         }

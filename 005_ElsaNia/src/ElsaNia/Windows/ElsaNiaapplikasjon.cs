@@ -650,13 +650,13 @@ namespace ElsaNia.Windows
         {
             // A new product is created from the factory here instead of using a passed one. The
             // messages use that product's name and culture.
-            ElsaNiaProduktstyring.Produktoppdeling.LingITprodukt linitTrullebron;
-            linitTrullebron = Produktfabrikk.hentFabrikk().opprettLingITprodukt();
+            ElsaNiaProduktstyring.Produktoppdeling.LingITprodukt nyttProdukt;
+            nyttProdukt = Produktfabrikk.hentFabrikk().opprettLingITprodukt();
 
-            _gjeldendeFeilmelding = Lokalisering.Feilmelding("EKSEKVERING_FEILET", linitTrullebron.Basisproduktnavn,
-                linitTrullebron.hentKulturinfoID(), linitTrullebron.Basisproduktnavn);
-            _gjeldendeFeilmeldingsOverskrift = Lokalisering.Feilmelding("EKSEKVERING_FEILET_OVERSKRIFT", linitTrullebron.Basisproduktnavn,
-                linitTrullebron.hentKulturinfoID(), linitTrullebron.Basisproduktnavn);
+            _gjeldendeFeilmelding = Lokalisering.Feilmelding("EKSEKVERING_FEILET", nyttProdukt.Basisproduktnavn,
+                nyttProdukt.hentKulturinfoID(), nyttProdukt.Basisproduktnavn);
+            _gjeldendeFeilmeldingsOverskrift = Lokalisering.Feilmelding("EKSEKVERING_FEILET_OVERSKRIFT", nyttProdukt.Basisproduktnavn,
+                nyttProdukt.hentKulturinfoID(), nyttProdukt.Basisproduktnavn);
         }
 
         private static string parametertabellTilStreng(Dictionary<String, String> parametertabell)
