@@ -43,7 +43,7 @@ namespace Ixrarel.SpellerServer
             }
             // Writes the window handle and message constant into the header so that clients can
             // learn where to signal.
-            SetUpCommunicationParamaters();
+            SetUpCommunicationParameters();
         }
 
         private void CreateMemoryMappedFileMutex(string memoryMappedFileMutexName)
@@ -51,7 +51,7 @@ namespace Ixrarel.SpellerServer
             memoryMappedFileMutex = new Mutex(false, memoryMappedFileMutexName);
         }
 
-        private void SetUpCommunicationParamaters()
+        private void SetUpCommunicationParameters()
         {
             // Writes only the 8-byte header, so that it is present before any request arrives.
             WriteResultToStream(bw => {});

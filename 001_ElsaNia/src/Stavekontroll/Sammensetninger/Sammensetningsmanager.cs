@@ -67,9 +67,9 @@ namespace ElsaNia.Stavekontroll.Sammensetninger {
 				if (ordposisjonstre.ContainsKey(posisjon)) {
 					var ordklassetre = (SortedList) ordposisjonstre.GetByIndex(ordposisjonstre.IndexOfKey(posisjon));
 					if (ordklassetre.ContainsKey(foersteOrdklasse)) {
-					    var beslustningstre = (SortedList) ordklassetre.GetByIndex(ordklassetre.IndexOfKey(foersteOrdklasse));
-						if (beslustningstre.ContainsKey(andreOrdklasse)) {
-							sammensetningstype = (SAMMENSETNINGSTYPE) beslustningstre.GetByIndex(beslustningstre.IndexOfKey(andreOrdklasse));
+					    var beslutningstre = (SortedList) ordklassetre.GetByIndex(ordklassetre.IndexOfKey(foersteOrdklasse));
+						if (beslutningstre.ContainsKey(andreOrdklasse)) {
+							sammensetningstype = (SAMMENSETNINGSTYPE) beslutningstre.GetByIndex(beslutningstre.IndexOfKey(andreOrdklasse));
 						}
 					}
 				}

@@ -442,7 +442,7 @@ namespace ElsaNia.Windows
             }
         }
 
-        private static string GetPathToFileInDirectopry(string fileName)
+        private static string GetPathToFileInDirectory(string fileName)
         {
             return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName));
         }
@@ -480,9 +480,9 @@ namespace ElsaNia.Windows
                                                                     new CsapiDlls
                                                                         {
                                                                             Custom32BitDllFileName =
-                                                                                GetPathToFileInDirectopry(productsDllDescription.Dll32Filnavn),
+                                                                                GetPathToFileInDirectory(productsDllDescription.Dll32Filnavn),
                                                                             Custom64BitDllFileName =
-                                                                                GetPathToFileInDirectopry(productsDllDescription.Dll64Filnavn)
+                                                                                GetPathToFileInDirectory(productsDllDescription.Dll64Filnavn)
                                                                         });
             return configurator;
         }

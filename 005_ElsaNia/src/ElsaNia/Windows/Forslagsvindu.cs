@@ -257,7 +257,7 @@ namespace ElsaNia.Windows
         {
             // Font name and size, as well as font style
             listeForslagsord.Font = Forslagsvindukontroll.CreateFont(_brukerinnstillinger.Fontnavn,
-                _brukerinnstillinger.Fontstoerrelse, gjeldendeFonststil());
+                _brukerinnstillinger.Fontstoerrelse, gjeldendeFontstil());
 
             // Only 16 and 32 pixel icons are requested. Any other setting value gives 32.
             int iconSize = (_brukerinnstillinger.Ikonstoerrelse == 16) ? 16 : 32;
@@ -1430,7 +1430,7 @@ namespace ElsaNia.Windows
             return ordklasseansvarlig == null || !ordklasseansvarlig.ordklasseErPartikkelverb(ordklasse);
         }
 
-        private FontStyle gjeldendeFonststil()
+        private FontStyle gjeldendeFontstil()
         {
             var nyttFontutseende = FontStyle.Regular;
 
