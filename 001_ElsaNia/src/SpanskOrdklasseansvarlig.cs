@@ -129,7 +129,8 @@ namespace ElsaNia
                 // without a case in dekodePOS decodes to 0. So if posType has the int value 0, the
                 // result holds UDEF together with all such tags, including the later verb forms,
                 // conjunction and the LINGDYSDEF codes.
-                if ((int)dekodePOS((int)enPOSInstans) == (int)posType)
+                if (dekodePOS((int)enPOSInstans) == (int)posType)
+
                 {
                     // Each member appears at most once, because every enum member is visited once
                     // and no two members here share a value.

@@ -597,9 +597,10 @@ namespace ElsaNia
 						s.Visningsord = akkumulertMedTegnet;
 					}
 					s.Ordet = s.Visningsord;
-					// Word class 254 receives the caller's egneOrdsFrekvens, overriding the
+					// The user-word class receives the caller's egneOrdsFrekvens, overriding the
 					// frequency looked up from the table.
-					if (s.Ordklasse == 254)
+					if (s.Ordklasse == Konstanter.LINGDYSDEF_BRUKERORD)
+
 					{
 						s.Frekvens = egneOrdsFrekvens;
 					}
@@ -993,19 +994,19 @@ namespace ElsaNia
 				return false;
 			}
 			int SPESklasse = ordklasseansvarlig.dekodeSPES(ordklasse);
-			if (SPESklasse == 8 || SPESklasse == 9 || SPESklasse == 12 || SPESklasse == 10 || SPESklasse == 11 || SPESklasse == 7)
+			if (SPESklasse == Konstanter.SPES_SYMBOL || SPESklasse == Konstanter.SPES_SUFFIX || SPESklasse == Konstanter.SPES_HET || SPESklasse == Konstanter.SPES_ING || SPESklasse == Konstanter.SPES_BAR || SPESklasse == Konstanter.SPES_PREFIX)
 			{
 				return false;
 			}
-			if (ignorerSideformer && ordklasseansvarlig.dekodeSTATUS(ordklasse) == 2)
+			if (ignorerSideformer && ordklasseansvarlig.dekodeSTATUS(ordklasse) == Konstanter.STATUS_SF)
 			{
 				return false;
 			}
-			if (ignorerUlovligeFormer && ordklasseansvarlig.dekodeSTATUS(ordklasse) == 3)
+			if (ignorerUlovligeFormer && ordklasseansvarlig.dekodeSTATUS(ordklasse) == Konstanter.STATUS_UL)
 			{
 				return false;
 			}
-			if (ordklasseansvarlig.dekodeSUB(ordklasse) == 3)
+			if (ordklasseansvarlig.dekodeSUB(ordklasse) == Konstanter.SUB_FORK)
 			{
 				return false;
 			}

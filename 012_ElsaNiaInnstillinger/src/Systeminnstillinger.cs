@@ -276,8 +276,8 @@ namespace ElsaNia.Innstillinger
         private string finnBrukerfilsti()
         {
             // Per-user folder: the roaming application data folder plus the base product name.
-            string brukerfilsti = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + Path.DirectorySeparatorChar + _basisProduktNavn;
-            return brukerfilsti;
+            return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + Path.DirectorySeparatorChar + _basisProduktNavn;
+
         }
 
         internal static Systeminnstillinger lesFraFil(string filnavn, string basisProduktNavn, string standardSpraak, string kulturID)

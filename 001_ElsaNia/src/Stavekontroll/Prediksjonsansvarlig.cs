@@ -30,8 +30,7 @@ namespace ElsaNia.Stavekontroll {
             // Fills the same list that the n-gram step started, so n-gram hits come first and
             // dictionary words are added after them.
             ordlisteprediksjonFrontend(resultatvektorForOrdforslag, ordanslag, venstrekontekst, stavekontrollen, ordlisteID, prediksjonsbegrensninger);
-            SpellCheckResultList resultatliste = sluttbehandlingAvOrdidliste(resultatvektorForOrdforslag, ordlisteID);
-            return resultatliste;
+            return sluttbehandlingAvOrdidliste(resultatvektorForOrdforslag, ordlisteID);
         }
 
         #endregion
@@ -68,8 +67,7 @@ namespace ElsaNia.Stavekontroll {
 
         protected Ordidliste hentNgramforslag(String ordanslag, String venstrekontekst) {
             ArrayList strengOgTallinstanser = sorteringsansvarlig.getPredictionSuggestions(venstrekontekst, ordanslag, settings.RealMaxSuggestionLimit);
-            var resultatvektorForNGramforslag = konverterStrengOgTalllisteTilOrdidliste(strengOgTallinstanser, settings.RealMaxSuggestionLimit);
-            return resultatvektorForNGramforslag;
+            return konverterStrengOgTalllisteTilOrdidliste(strengOgTallinstanser, settings.RealMaxSuggestionLimit);
         }
 
         protected void ordlisteprediksjon(Ordidliste ordidresultatvektor, String ordanslag, String venstrekontekst, SpellChecker stavekontrollen, ORDLISTEID ordlisteID, Prediksjonsbegrensninger begrensninger) {
@@ -89,8 +87,8 @@ namespace ElsaNia.Stavekontroll {
         protected Prediksjonsbegrensninger byggBegrensninger(String venstrekontekst, SpellChecker stavekontrollen, ORDLISTEID ordlisteID) {
             ArrayList begrensninghashtables = prediksjonsregelsamlingen.produserOverflateformOgGrammatikkformer(venstrekontekst, ordlisteID, stavekontrollen);
             Handlingsmoenstersamling moenstersamlingen = prediksjonsregelsamlingen.proevVenstrekontekst(begrensninghashtables);
-            Prediksjonsbegrensninger begrensninger = moenstersamlingen.genererPrediksjonsbegrensninger(ordlisteID);
-            return begrensninger;
+            return moenstersamlingen.genererPrediksjonsbegrensninger(ordlisteID);
+
         }
 
 

@@ -111,8 +111,8 @@ namespace ElsaNia.Stavekontroll
         /// <returns>A result list. If the input is not a valid word list, null is returned.</returns>
         public SpellCheckResultList executeSpellCheck(ORDLISTEID wordlist, String word, String leftContext)
         {
-            SpellCheckResultList returverdi = eksekverOppslag(Oppslagstyper.STAVEKONTROLL, wordlist, word, leftContext);
-            return returverdi;
+            return eksekverOppslag(Oppslagstyper.STAVEKONTROLL, wordlist, word, leftContext);
+
         }
 
         /// <summary>

@@ -95,9 +95,10 @@ namespace ElsaNia.Stavekontroll {
                 if (ordklasseansvarlig != null) {
                     if (!ordklasseansvarlig.godkjennesSomFullstendigOrd(ordid.Ordklasse, _ordverifisering))
                         continue;
-                    if (!_ordverifisering && _settings.IgnoreSideForms && ordklasseansvarlig.dekodeSTATUS(ordid.Ordklasse) == 2)
+                    if (!_ordverifisering && _settings.IgnoreSideForms && ordklasseansvarlig.dekodeSTATUS(ordid.Ordklasse) == Konstanter.STATUS_SF)
                         continue;
-                    if (!_ordverifisering && _settings.IgnoreIllegalForms && ordklasseansvarlig.dekodeSTATUS(ordid.Ordklasse) == 3)
+                    if (!_ordverifisering && _settings.IgnoreIllegalForms && ordklasseansvarlig.dekodeSTATUS(ordid.Ordklasse) == Konstanter.STATUS_UL)
+
                         continue;
                 }
 

@@ -137,8 +137,8 @@ namespace ElsaNia.Stavekontroll.Sammensetninger
 		{
 			// The sequence must not be empty. On an empty list the index is -1 and ArrayList
 			// throws, so settSammensetningstype and leggTilBindestrek need at least one element.
-			Sammensetningskomponent sammensetning = (Sammensetningskomponent)_sammensetningsliste[_sammensetningsliste.Count - 1];
-			return sammensetning;
+			return (Sammensetningskomponent)_sammensetningsliste[_sammensetningsliste.Count - 1];
+
 		}
 
 	    /// <summary>

@@ -34,9 +34,8 @@ namespace ElsaNia.Stavekontroll.Sortering
 			resultatliste.sort();
 			if (!ignorerFrekvensgolv)
 			{
-				int frekvensgolv = _settings.FrequencyFloor;
-				int ordklasseklassifisering = (int) _settings.WordClassification;
-				resultatliste.removeElementsUnderFrequencyFloor(frekvensgolv, (WordClassification)ordklasseklassifisering);
+				resultatliste.removeElementsUnderFrequencyFloor(_settings.FrequencyFloor, (WordClassification)_settings.WordClassification);
+
 			}
 
 			resultatliste.removeCompoundWordsWithMostElements();

@@ -65,7 +65,8 @@ namespace ElsaNia.Stavekontroll.Sortering
 				// En effektiv maksverdi:
 				int totalvekt = aktueltResultat.EndWordFrequency + maksVekt;
 				// Capped at 150. For example, frequency 100 plus a boost of 80 gives 150.
-				aktueltResultat.EndWordFrequency = Math.Min(totalvekt, 150);
+				aktueltResultat.EndWordFrequency = Math.Min(totalvekt, Konstanter.MAX_FREKVENS);
+
 			}
 		}
 

@@ -207,8 +207,8 @@ namespace ElsaNia.Ordbok
 			{
 				if (_webBrowser.Document != null && _webBrowser.Document.Body != null) 
 				{
-					string text = preProcessHTMLTextForSAPI(_webBrowser.Document.Body.InnerText);
-					return text;
+					return preProcessHTMLTextForSAPI(_webBrowser.Document.Body.InnerText);
+
 				}
 
 				return "";
