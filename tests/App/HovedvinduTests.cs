@@ -15,10 +15,10 @@ using M = ElsaNia.Tests.App.Hovedvindumiljoe;
 namespace ElsaNia.Tests.App
 {
     /// <summary>
-    /// The main window's jobs (issue 8 job 6, issues 9 and 10), through the window as the start builds it
-    /// and the 010 contracts spoken by the stand-in add-in. Run in name order: the last one quits.
+    /// The main window's jobs, through the window as the start builds it and the 010 contracts
+    /// spoken by the stand-in add-in. Run in the order they are written: the last one quits.
     /// </summary>
-    [TestCaseOrderer("ElsaNia.Tests.App.AlfabetiskRekkefoelge", "ElsaNia.Tests")]
+    [TestCaseOrderer("ElsaNia.Tests.App.SkrevetRekkefoelge", "ElsaNia.Tests")]
     public class HovedvinduTests
     {
         public HovedvinduTests()
@@ -27,7 +27,7 @@ namespace ElsaNia.Tests.App
         }
 
         [Fact]
-        public void J1_PrediksjonFraAddinenListesEtterFrekvensOgValgtOrdNaarAddinen()
+        public void PrediksjonFraAddinenListesEtterFrekvensOgValgtOrdNaarAddinen()
         {
             M.TilAddin("prediksjon 10 hu");
             string[] forslag = M.Forslag();
@@ -56,7 +56,7 @@ namespace ElsaNia.Tests.App
         }
 
         [Fact]
-        public void J2_FeilstavaOrdFraAddinenGirForslagOgValgtForslagNaarAddinen()
+        public void FeilstavaOrdFraAddinenGirForslagOgValgtForslagNaarAddinen()
         {
             M.TilAddin("stavekontroll 10 hsu");
             Assert.Contains("hus", M.Forslag());
@@ -71,7 +71,7 @@ namespace ElsaNia.Tests.App
         }
 
         [Fact]
-        public void J3_ForslagLesesOppOgStoppesOgMarkeringenFaarOrdposisjonene()
+        public void ForslagLesesOppOgStoppesOgMarkeringenFaarOrdposisjonene()
         {
             var hendelser = new List<string>();
             var slutt = new ManualResetEvent(false);
@@ -104,7 +104,7 @@ namespace ElsaNia.Tests.App
         }
 
         [Fact]
-        public void J4_KontrollpaneletsEndringerFoelgesAvNesteOppslagOgLagres()
+        public void KontrollpaneletsEndringerFoelgesAvNesteOppslagOgLagres()
         {
             ToolStripItem innstillingsknapp = M.Felt<ToolStripItem>(M.Forslagsvindu, "knappVisInnstillinger");
             M.Klikk(M.UI(() => innstillingsknapp.Owner), M.UI(() => innstillingsknapp.Bounds));
@@ -150,7 +150,7 @@ namespace ElsaNia.Tests.App
         }
 
         [Fact]
-        public void J5_OmboksenOgLoggvisningenViserProduktLisensOgLogg()
+        public void OmboksenOgLoggvisningenViserProduktLisensOgLogg()
         {
             ElsaNiaUtilities.Log.StartLogging();
             ElsaNiaUtilities.Log.Write("Hovedvindutest skriver i loggen");
@@ -170,7 +170,7 @@ namespace ElsaNia.Tests.App
         }
 
         [Fact]
-        public void J6_F1IForslagsvinduetAapnerHjelpevinduet()
+        public void F1IForslagsvinduetAapnerHjelpevinduet()
         {
             M.TilAddin("prediksjon 10 hu");
             M.Klikk(M.Liste, M.UI(() => M.Liste.GetItemRectangle(0)));
@@ -180,7 +180,7 @@ namespace ElsaNia.Tests.App
         }
 
         [Fact]
-        public void J6_WordsStavekontrollSvaresAvHovedvinduetsSpellerServer()
+        public void WordsStavekontrollSvaresAvHovedvinduetsSpellerServer()
         {
             // Word's speller DLL sends its window message from the thread that owns the window.
             var dll = M.UI(() => new Mssp3Speller.SpellerDll(ElsaNiaProduktstyring.ProductManager.getMMapFileName("LingDys"),
@@ -205,7 +205,7 @@ namespace ElsaNia.Tests.App
         }
 
         [Fact]
-        public void J7_OrdbokensSoekefeltListerOppslagsordOgValgtOrdVisesOgSettesInnFraOppslaget()
+        public void OrdbokensSoekefeltListerOppslagsordOgValgtOrdVisesOgSettesInnFraOppslaget()
         {
             ElsaNiaHovedvindu fransk = M.StartFransk();
             Forslagsvindu forslagsvindu = M.Felt<Forslagsvindu>(fransk, "_forslagsvindu");
@@ -252,7 +252,7 @@ namespace ElsaNia.Tests.App
         }
 
         [Fact]
-        public void J8_OppdateringssjekkenViserNyVersjonIngenNyVersjonOgNettverksfeil()
+        public void OppdateringssjekkenViserNyVersjonIngenNyVersjonOgNettverksfeil()
         {
             Systeminnstillinger innst = Systeminnstillinger.hentSysteminnstillinger(M.Produkt.Basisproduktnavn, M.Produkt.Standardspraak, M.Produkt.hentKulturinfoID());
             Version versjon = M.Hovedvindu.applikasjonen.GetType().Assembly.GetName().Version;
@@ -291,7 +291,7 @@ namespace ElsaNia.Tests.App
         }
 
         [Fact]
-        public void J9_OppstartViserSplashTrauikonOgForslagsvinduOgAvsluttStopperMeldingsloekka()
+        public void OppstartViserSplashTrauikonOgForslagsvinduOgAvsluttStopperMeldingsloekka()
         {
             Assert.True(M.SplashVist);
             // The progress bar as LingDys lays it out.

@@ -296,13 +296,13 @@ namespace ElsaNia.Tests.App
     }
 
     /// <summary>
-    /// Runs a class's tests in the order of their names, so the one that quits the application runs last.
+    /// Runs a class's tests in the order they are written, so the one that quits the application runs last.
     /// </summary>
-    public class AlfabetiskRekkefoelge : ITestCaseOrderer
+    public class SkrevetRekkefoelge : ITestCaseOrderer
     {
         public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
         {
-            return testCases.OrderBy(t => t.TestMethod.Method.Name, StringComparer.Ordinal);
+            return testCases.OrderBy(t => ((IReflectionMethodInfo)t.TestMethod.Method).MethodInfo.MetadataToken);
         }
     }
 }

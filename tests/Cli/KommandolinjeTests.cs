@@ -9,7 +9,7 @@ using Xunit;
 namespace ElsaNia.Tests.Cli
 {
     /// <summary>
-    /// The programs' command-line jobs (issue 8 jobs 1-5), started as the README starts them.
+    /// The programs' command-line jobs, started as the README starts them.
     /// User files go to a test folder; the machine-wide system files and every key and file a job
     /// writes outside it are put back afterwards.
     /// </summary>

@@ -48,7 +48,7 @@ namespace ElsaNia.Tests.Engine
             return liste.SubElementList.Select(s => s.Resultatliste[0].ToString()).ToList();
         }
 
-        // Job 1: prediction.
+        // Prediction.
 
         [Fact]
         public void Prediction_GivesTheListsWordsForThePrefixByFrequency()
@@ -85,7 +85,7 @@ namespace ElsaNia.Tests.Engine
             Assert.Equal(new[] { "chien", "chat", "chose", "château", "chiens" }, Ord(fransk.executePrediction(ORDLISTEID.FRENCH, "ch", "")));
         }
 
-        // Job 2: user word list.
+        // User word list.
 
         [Fact]
         public void UserWords_AddedWordIsPredictedAndWrittenRemovedWordIsGone()
@@ -107,7 +107,7 @@ namespace ElsaNia.Tests.Engine
             Assert.True(LingDys().wordExists(ORDLISTEID.BOKMAAL, "blåbærsyltetøy"));
         }
 
-        // Job 3: word exists / word classes.
+        // Word exists / word classes.
 
         [Fact]
         public void WordExistsAndWordClasses()
@@ -130,7 +130,7 @@ namespace ElsaNia.Tests.Engine
             Assert.Equal(skrevet, lestOgSkrevetIgjen);
         }
 
-        // Job 4: verification.
+        // Verification.
 
         [Theory]
         [InlineData("bil", SpellChecker.VerificationState.VERIFIED_CORRECT_CAPITALIZATION)]
@@ -157,7 +157,7 @@ namespace ElsaNia.Tests.Engine
                 LingDys(Innstillinger(sammensetning: CompoundingStrategy.VERIFY_COMPOUND)).verifyWord(ORDLISTEID.BOKMAAL, "påbil"));
         }
 
-        // Job 5: suggestions.
+        // Suggestions.
 
         [Theory]
         [InlineData("biil", "bil")]     // remove a letter

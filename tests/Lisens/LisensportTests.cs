@@ -13,8 +13,8 @@ using static ElsaNia.Windows.ElsaNiaapplikasjon;
 namespace ElsaNia.Tests.Lisens
 {
     /// <summary>
-    /// The licence gate of a normal start (issue 8 job 5), through the steps EksekverHovedmetode
-    /// takes: the server path, the local check and the activation dialog.
+    /// The licence gate of a normal start, through the steps EksekverHovedmetode takes: the server
+    /// path, the local check and the activation dialog.
     /// </summary>
     public class LisensportTests
     {

@@ -15,14 +15,14 @@ using M = ElsaNia.Tests.App.Hovedvindumiljoe;
 namespace ElsaNia.Tests.Ordnotat
 {
     /// <summary>
-    /// Issue 9 job 6: the word note of a LingdysTysk suggestion. No German list or info file ships,
+    /// The word note of a LingdysTysk suggestion. No German list or info file ships,
     /// so both are written to a folder of their own with the engine's writers, and the window runs
     /// in a fresh application domain: the product type and Ordinfo's table there are its own.
     /// </summary>
     public class OrdelaboreringTests : MarshalByRefObject
     {
         [Fact]
-        public void J6_ValgtForslagMedOrdinfoViserOrdnotatet()
+        public void ValgtForslagMedOrdinfoViserOrdnotatet()
         {
             string mappe = Path.Combine(Path.GetTempPath(), "elsania-tysk-" + Guid.NewGuid().ToString("N"));
             string katalog = Path.GetDirectoryName(typeof(OrdelaboreringTests).Assembly.Location);
