@@ -1,5 +1,5 @@
 // Stand-in for Microsoft's SAPI 5 COM interop "SpeechLib" (Microsoft Speech Object Library).
-// Only the types and members that 011_ElsaNiaTalesyntese and 009_linglyder call, in the shapes of the
+// Only the types and members that ElsaNiaTalesyntese and linglyder call, in the shapes of the
 // real interop (coclass interfaces SpVoice/SpObjectToken/SpObjectTokenCategory, classes
 // SpVoiceClass/SpObjectTokenCategoryClass). Voice tokens are read from the registry as SAPI keeps
 // them; the speaking is done by espeak-ng (see SpVoiceClass.cs).

@@ -147,7 +147,7 @@ namespace ElsaNia.Tests.App
             Systeminnstillinger innstillinger = Systeminnstillinger.hentSysteminnstillinger(produkt.Basisproduktnavn, produkt.Standardspraak, produkt.hentKulturinfoID());
             innstillinger.Ordlister = new[] { new Ordlisteinnstillinger { Ordlistefilnavn = katalog + "ordlistefr.dat", Ordlisteid = ORDLISTEID.FRENCH } };
             innstillinger.Exefil = katalog + "LingDys.exe";
-            innstillinger.InnebygdeReglersFil = Path.GetFullPath(katalog + "../../002_LingdysFransk/data/innebygderegler.dat");
+            innstillinger.InnebygdeReglersFil = Path.GetFullPath(katalog + "../../LingdysFransk/data/innebygderegler.dat");
             Systeminnstillinger.skrivTilFil(innstillinger, produkt);
             Systeminnstillinger.ignorerManglendeFiler = false;
             startAddin(katalog, "LingdysFransk");

@@ -1,6 +1,6 @@
 // Writes the word lists (ordliste*.dat), sort files (sortering*.dat) and the built-in
-// substitution rules file (innebygderegler.dat) that ship in 004_LingDys/data and
-// 002_LingdysFransk/data, with the engine's own writers.
+// substitution rules file (innebygderegler.dat) that ship in LingDys/data and
+// LingdysFransk/data, with the engine's own writers.
 // Run: mono tools/lagordlister/bin/lagordlister.exe <repository root>
 using System;
 using System.IO;
@@ -15,8 +15,8 @@ namespace Lagordlister
         static void Main(string[] args)
         {
             string rot = args.Length > 0 ? args[0] : ".";
-            string lingdys = Path.Combine(rot, "004_LingDys", "data");
-            string fransk = Path.Combine(rot, "002_LingdysFransk", "data");
+            string lingdys = Path.Combine(rot, "LingDys", "data");
+            string fransk = Path.Combine(rot, "LingdysFransk", "data");
             Directory.CreateDirectory(lingdys);
             Directory.CreateDirectory(fransk);
 
