@@ -1,4 +1,4 @@
-// Stand-in for the writing program's add-in (the host of the 010 contracts; the writing program
+// Stand-in for the writing program's add-in (the host of the ElsaNiaKommunikasjon contracts; the writing program
 // and its add-in are not here). It speaks those contracts over the channel set-up the app uses
 // (ElsaNiaKommunikasjon.Configuration.Kanaloppsett): it hosts ElsaNiaAddinServer and prints each
 // call the app makes on it, and it calls the app's IElsaNia with the text it is given, one

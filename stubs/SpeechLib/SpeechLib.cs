@@ -75,7 +75,7 @@ namespace SpeechLib
     public class SpObjectTokenCategoryClass : SpObjectTokenCategory
     {
         // The SAPI voice category. A 64-bit process finds the (32-bit) voices in the Wow6432Node
-        // view, as 011 reads them; Mono's file-backed registry has no redirection of its own.
+        // view, as ElsaNiaTalesyntese reads them; Mono's file-backed registry has no redirection of its own.
         internal const string Stemmekategori = @"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Speech\Voices";
 
         private string _id;

@@ -1,6 +1,6 @@
 // Stand-in for the maker's network and sync client (TPNetwork.NetworkClient), which is not available.
 // It is an offline client: no one is ever logged in, so the callers keep their word lists and
-// settings locally. Only the members that 001, 005 and 012 call are here.
+// settings locally. Only the members that ElsaNia, ElsaNiaApp and ElsaNiaInnstillinger call are here.
 using System;
 
 namespace TPNetwork

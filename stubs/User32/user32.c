@@ -1,6 +1,6 @@
 /*
  * Stand-in for user32 (and kernel32's GetModuleHandle) under Mono, for <dllmap> on Linux: the calls
- * of the application (005) and of linglyder (009), done on the X display with Xlib on a connection
+ * of the application (ElsaNiaApp) and of linglyder, done on the X display with Xlib on a connection
  * of its own.
  * - GetForegroundWindow: the top-level window with the keyboard focus (the one under the pointer
  *   where the focus follows the pointer): for a window of this process the handle Mono's WinForms

@@ -15,8 +15,10 @@ using M = ElsaNia.Tests.App.Hovedvindumiljoe;
 namespace ElsaNia.Tests.App
 {
     /// <summary>
-    /// The main window's jobs, through the window as the start builds it and the 010 contracts
-    /// spoken by the stand-in add-in. Run in the order they are written: the last one quits.
+    /// The main window's jobs, through the window as the start builds it and the
+    /// ElsaNiaKommunikasjon contracts spoken by the stand-in add-in. Run in the order they are
+    /// written: the last one quits.
+
     /// </summary>
     [TestCaseOrderer("ElsaNia.Tests.App.SkrevetRekkefoelge", "ElsaNia.Tests")]
     public class HovedvinduTests

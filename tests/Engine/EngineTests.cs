@@ -12,7 +12,7 @@ namespace ElsaNia.Tests.Engine
     using Settings = ElsaNia.Settings;
 
     /// <summary>
-    /// The engine (001) through SpellChecker as the products build it: their word-list ids, the
+    /// The engine (ElsaNia) through SpellChecker as the products build it: their word-list ids, the
     /// shipped word lists, sort files and rules file in the root bin/ folder, and a user folder of
     /// its own per test.
     /// </summary>
@@ -29,11 +29,11 @@ namespace ElsaNia.Tests.Engine
 
         static Settings Innstillinger(SpellerStrategy strategi = SpellerStrategy.COMBINED_LOOKUP, CompoundingStrategy sammensetning = CompoundingStrategy.NO_COMPOUNDING)
         {
-            // The defaults of the user settings (012 Brukerinnstillinger): all word classes, sorted by frequency.
+            // The defaults of the user settings (ElsaNiaInnstillinger Brukerinnstillinger): all word classes, sorted by frequency.
             return new Settings(0, (int)WordClassification.c2, sammensetning, strategi, true, true, 100, false, false, false, 5);
         }
 
-        // As 004 LingDys sets it up: bokmål and nynorsk lists beside the exe, ids 10, 11, 98.
+        // As LingDys sets it up: bokmål and nynorsk lists beside the exe, ids 10, 11, 98.
         SpellChecker LingDys(Settings innstillinger = null)
         {
             var system = new SystemSettings(Brukerordfil, Path.Combine(_brukermappe, "brukerregler.xml"), Path.Combine(Bin, "innebygderegler.dat"),

@@ -13,7 +13,7 @@ using Hurtigtastkode = ElsaNia.Innstillinger.Brukerinnstillinger.enumHurtigtastk
 namespace ElsaNia.Tests.Kontrollpanel
 {
     /// <summary>
-    /// The control panel's controls, each bound to the user's settings as 005's Kontrollpanel binds
+    /// The control panel's controls, each bound to the user's settings as ElsaNiaApp's Kontrollpanel binds
     /// them, driven through their own controls as the user does.
     /// </summary>
     public class KontrollpanelbibliotekTests

@@ -12,7 +12,7 @@ using ElsaNiaProduktstyring.Produktoppdeling;
 namespace ElsaNia.Tests.Kontrollpanel
 {
     /// <summary>
-    /// What 005's Kontrollpanel hands its controls, in a fresh folder: the LingDys product, the
+    /// What ElsaNiaApp's Kontrollpanel hands its controls, in a fresh folder: the LingDys product, the
     /// user settings loaded with autosave as ElsaNiaHovedvindu loads them, the user word list and
     /// the rule manager built from the system settings' files, and a shown window to host them.
     /// </summary>

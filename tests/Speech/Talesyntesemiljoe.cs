@@ -12,7 +12,7 @@ using Microsoft.Win32;
 namespace ElsaNia.Tests.Speech
 {
     /// <summary>
-    /// Sets up the SAPI voice tokens in Mono's registry (where 011 reads them on 64-bit) and the
+    /// Sets up the SAPI voice tokens in Mono's registry (where ElsaNiaTalesyntese reads them on 64-bit) and the
     /// LingDys speech object as the program gets it. Call installerStemmer() before anything
     /// touches Talesynteseansvarlig, since its static constructor reads the voices once.
     /// </summary>

@@ -260,7 +260,7 @@ namespace ElsaNia.Windows
 
         #endregion
 
-        #region Add-in (010 contracts)
+        #region Add-in (ElsaNiaKommunikasjon contracts)
 
         /// <summary>
         /// Publishes ElsaNiatjener for the add-in and listens to its calls.
