@@ -130,7 +130,6 @@ namespace ElsaNia
                 // result holds UDEF together with all such tags, including the later verb forms,
                 // conjunction and the LINGDYSDEF codes.
                 if (dekodePOS((int)enPOSInstans) == (int)posType)
-
                 {
                     // Each member appears at most once, because every enum member is visited once
                     // and no two members here share a value.

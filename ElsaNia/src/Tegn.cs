@@ -600,7 +600,6 @@ namespace ElsaNia
 					// The user-word class receives the caller's egneOrdsFrekvens, overriding the
 					// frequency looked up from the table.
 					if (s.Ordklasse == Konstanter.LINGDYSDEF_BRUKERORD)
-
 					{
 						s.Frekvens = egneOrdsFrekvens;
 					}

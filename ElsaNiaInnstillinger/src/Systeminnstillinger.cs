@@ -277,7 +277,6 @@ namespace ElsaNia.Innstillinger
         {
             // Per-user folder: the roaming application data folder plus the base product name.
             return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + Path.DirectorySeparatorChar + _basisProduktNavn;
-
         }
 
         internal static Systeminnstillinger lesFraFil(string filnavn, string basisProduktNavn, string standardSpraak, string kulturID)

@@ -18,7 +18,6 @@ namespace ElsaNia.Tests.App
     /// The main window's jobs, through the window as the start builds it and the
     /// ElsaNiaKommunikasjon contracts spoken by the stand-in add-in. Run in the order they are
     /// written: the last one quits.
-
     /// </summary>
     [TestCaseOrderer("ElsaNia.Tests.App.SkrevetRekkefoelge", "ElsaNia.Tests")]
     public class HovedvinduTests

@@ -88,7 +88,6 @@ namespace ElsaNia.Stavekontroll {
             ArrayList begrensninghashtables = prediksjonsregelsamlingen.produserOverflateformOgGrammatikkformer(venstrekontekst, ordlisteID, stavekontrollen);
             Handlingsmoenstersamling moenstersamlingen = prediksjonsregelsamlingen.proevVenstrekontekst(begrensninghashtables);
             return moenstersamlingen.genererPrediksjonsbegrensninger(ordlisteID);
-
         }
 
 

@@ -112,7 +112,6 @@ namespace ElsaNia.Stavekontroll
         public SpellCheckResultList executeSpellCheck(ORDLISTEID wordlist, String word, String leftContext)
         {
             return eksekverOppslag(Oppslagstyper.STAVEKONTROLL, wordlist, word, leftContext);
-
         }
 
         /// <summary>

@@ -98,7 +98,6 @@ namespace ElsaNia.Stavekontroll {
                     if (!_ordverifisering && _settings.IgnoreSideForms && ordklasseansvarlig.dekodeSTATUS(ordid.Ordklasse) == Konstanter.STATUS_SF)
                         continue;
                     if (!_ordverifisering && _settings.IgnoreIllegalForms && ordklasseansvarlig.dekodeSTATUS(ordid.Ordklasse) == Konstanter.STATUS_UL)
-
                         continue;
                 }
 

@@ -138,7 +138,6 @@ namespace ElsaNia.Stavekontroll.Sammensetninger
 			// The sequence must not be empty. On an empty list the index is -1 and ArrayList
 			// throws, so settSammensetningstype and leggTilBindestrek need at least one element.
 			return (Sammensetningskomponent)_sammensetningsliste[_sammensetningsliste.Count - 1];
-
 		}
 
 	    /// <summary>

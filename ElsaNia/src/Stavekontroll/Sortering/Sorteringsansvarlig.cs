@@ -35,7 +35,6 @@ namespace ElsaNia.Stavekontroll.Sortering
 			if (!ignorerFrekvensgolv)
 			{
 				resultatliste.removeElementsUnderFrequencyFloor(_settings.FrequencyFloor, (WordClassification)_settings.WordClassification);
-
 			}
 
 			resultatliste.removeCompoundWordsWithMostElements();

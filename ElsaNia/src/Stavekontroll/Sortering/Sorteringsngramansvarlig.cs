@@ -66,7 +66,6 @@ namespace ElsaNia.Stavekontroll.Sortering
 				int totalvekt = aktueltResultat.EndWordFrequency + maksVekt;
 				// Capped at 150. For example, frequency 100 plus a boost of 80 gives 150.
 				aktueltResultat.EndWordFrequency = Math.Min(totalvekt, Konstanter.MAX_FREKVENS);
-
 			}
 		}
 

@@ -208,7 +208,6 @@ namespace ElsaNia.Ordbok
 				if (_webBrowser.Document != null && _webBrowser.Document.Body != null) 
 				{
 					return preProcessHTMLTextForSAPI(_webBrowser.Document.Body.InnerText);
-
 				}
 
 				return "";
