@@ -101,7 +101,7 @@ namespace ElsaNia.Stavekontroll
                             {
                                 visteSubsets[enkeltResultat.ToString()] = new KlassifiseringOgFrekvens(resultatKlassifisering, resultatFrekvens);
                                 // Each sublist is added at most once.
-                                if (!nyResultatliste.Exists(s => ReferenceEquals(s, subset)))
+                                if (!nyResultatliste.Contains(subset))
                                 {
                                     nyResultatliste.Add(subset);
                                 }
