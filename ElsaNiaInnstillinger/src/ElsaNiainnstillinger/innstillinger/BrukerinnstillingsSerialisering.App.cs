@@ -138,7 +138,6 @@ namespace ElsaNia.Innstillinger
             var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(kildeZip);
             foreach (ICSharpCode.SharpZipLib.Zip.ZipEntry zipinnslag in zip)
             {
-                if (oversettFilnavn(zipinnslag.Name, sysInst, p).Length == 0) continue;
                 skrivFilinnhold(zipinnslag, zip, sysInst, p);
             }
             zip.Close();
@@ -147,10 +146,10 @@ namespace ElsaNia.Innstillinger
         private static void skrivFilinnhold(ICSharpCode.SharpZipLib.Zip.ZipEntry zipinnslag,
             ICSharpCode.SharpZipLib.Zip.ZipFile kildefil, Systeminnstillinger systeminnstillinger, LingITprodukt p)
         {
-            var zipinnhold = kildefil.GetInputStream(zipinnslag.ZipFileIndex);
-            // An entry with an unknown name maps to "", and File.Create then throws on the empty
-            // path.
+            // An entry with an unknown name maps to "" and is passed over.
             string filnavn = oversettFilnavn(zipinnslag.Name, systeminnstillinger, p);
+            if (filnavn.Length == 0) return;
+            var zipinnhold = kildefil.GetInputStream(zipinnslag.ZipFileIndex);
             var katalogsti = System.IO.Path.GetDirectoryName(filnavn);
             // The per-user folder may not exist yet on a machine where the program has never been
             // run.
