@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 
 namespace ElsaNia.Stavekontroll.Sammensetninger {
@@ -11,7 +12,7 @@ namespace ElsaNia.Stavekontroll.Sammensetninger {
         public enum SAMMENSETNINGSTYPE { INGEN_SAMMENSETNING = 0, FOERST_I_ORD, BINDESTREK_ULOVLIG, BINDESTREK_OBLIGATORISK, BINDESTREK_VALGFRI_IKKE_FORSLAG, BINDESTREK_VALGFRI_BEGGE_FORSLAG }
 
         private static readonly object synkroniseringsvariabelSmanager = "sync";
-        private static readonly Dictionary<ORDLISTEID, Sammensetningsmanager> singletonSammensetningsmanagere = new Dictionary<ORDLISTEID, Sammensetningsmanager>();
+        private static readonly ConcurrentDictionary<ORDLISTEID, Sammensetningsmanager> singletonSammensetningsmanagere = new ConcurrentDictionary<ORDLISTEID, Sammensetningsmanager>();
 
         protected readonly SortedList beslutningstreRot = new SortedList();
         protected readonly ArrayList ugyldigeSammensetninger = new ArrayList();
@@ -25,8 +26,9 @@ namespace ElsaNia.Stavekontroll.Sammensetninger {
 		/// <returns>Sammensetningsanalyse-manageren for språket som angis innsendt som første og eneste parameter av typen ORDLISTEID.</returns>
 		public static Sammensetningsmanager konstruerSammensetningsmanager(ORDLISTEID enOrdlisteID) {
 		    Sammensetningsmanager enSammensetningsmanager;
-		    // The fast path reads without the lock; the check is repeated inside the lock so that
-		    // only one manager is made per language.
+		    // The fast path reads without the lock, which the concurrent dictionary allows while another
+		    // thread adds; the check is repeated inside the lock so that only one manager is made per
+		    // language.
 		    if (            singletonSammensetningsmanagere.TryGetValue(enOrdlisteID, out enSammensetningsmanager))            return enSammensetningsmanager;
             lock (synkroniseringsvariabelSmanager) {
                 if (!singletonSammensetningsmanagere.ContainsKey(enOrdlisteID)) {
@@ -42,7 +44,7 @@ namespace ElsaNia.Stavekontroll.Sammensetninger {
                             enSammensetningsmanager = new DummySammensetningsmanager();
                             break;
                     }
-                    singletonSammensetningsmanagere.Add(enOrdlisteID, enSammensetningsmanager);
+                    singletonSammensetningsmanagere.TryAdd(enOrdlisteID, enSammensetningsmanager);
                 }
             }
 		    return singletonSammensetningsmanagere[enOrdlisteID];
