@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
 
 namespace ElsaNia.Stavekontroll.Sammensetninger {
 	#region Sammensetningsmanager
